@@ -117,7 +117,12 @@ namespace BranoRo
         /// message id; a new message added after PC_CALL_BACK_RING_IND must become the new base of
         /// this sum.
         /// </summary>
-        TOTAL_NUM_OF_PC_MSG = PC_CALL_BACK_RING_IND + 1 
+        TOTAL_NUM_OF_PC_MSG = PC_CALL_BACK_RING_IND + 1,
+        /// <summary>
+        /// The base reports a fault. It lies outside the table that TOTAL_NUM_OF_PC_MSG sizes,
+        /// which keeps its value.
+        /// </summary>
+        PC_DEVICE_ERROR_IND = 0x00ff
 
     };
 

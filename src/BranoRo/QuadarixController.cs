@@ -274,8 +274,8 @@ namespace BranoRo
                     PC_CALL_STATUS_IND_T callStatusPackage = (PC_CALL_STATUS_IND_T)ArryToStruct(typeof(PC_CALL_STATUS_IND_T), data);
                     m_logger("Receive [PC_CALL_STATUS_IND] line_id0=" + ConstVariable.GetLineName(callStatusPackage.line_id0) + ", status0=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status0) + ", hdsinv0=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv0)
                         + ", line_id1=" + ConstVariable.GetLineName(callStatusPackage.line_id1) + ", status1=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status1) + ", hdsinv1=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv1)
-                        + ", line_id2=" + ConstVariable.GetLineName(callStatusPackage.line_id2) + ", status2=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status2) + ", hdsinv1=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv2)
-                        + ", line_id3=" + ConstVariable.GetLineName(callStatusPackage.line_id3) + ", status1=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status3) + ", hdsinv1=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv3));
+                        + ", line_id2=" + ConstVariable.GetLineName(callStatusPackage.line_id2) + ", status2=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status2) + ", hdsinv2=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv2)
+                        + ", line_id3=" + ConstVariable.GetLineName(callStatusPackage.line_id3) + ", status3=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status3) + ", hdsinv3=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv3));
                     break;
                 case Keywords.PC_HS_ONHOOK_CFM:
                     PC_HS_ONHOOK_CFM_T hsOnhookPackage = (PC_HS_ONHOOK_CFM_T)ArryToStruct(typeof(PC_HS_ONHOOK_CFM_T), data);
@@ -327,7 +327,7 @@ namespace BranoRo
                     m_logger(
                         "Receive [PC_HOLD_LINE_RELEASE_CFM] Result=" +
                         System.Enum.GetName(typeof(BOOL), hsHoldLineReleaseCfmPack.result) +
-                        ", headset=" + ConstVariable.GetLineName(hsHoldLineReleaseCfmPack.line_id));
+                        ", line_id=" + ConstVariable.GetLineName(hsHoldLineReleaseCfmPack.line_id));
                     break;
                 case Keywords.PC_HS_SPK_MUTE_CFM:
                     PC_HS_SPK_MUTE_CFM_T hsSpkMuteCfmPack = (PC_HS_SPK_MUTE_CFM_T)ArryToStruct(typeof(PC_HS_SPK_MUTE_CFM_T), data);

@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BranoRo
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct PC_CALL_STATUS_CFM_T
+    {
+        public byte src;
+        public byte dest;
+        public UInt16 msg_id;
+        public UInt16 len;
+        public byte line_id;
+        public CALL_STATUS status;
+        public byte headsets;
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BranoRo
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct PC_HS_ONHOOK_REQ_T
+    {
+        public byte src;
+        public byte dest;
+        public UInt16 msg_id;
+        public UInt16 len;
+        public byte headset;
+
+        public byte[] ToBytes
+        {
+            get
+            {
+                byte[] bytes = new byte[Marshal.SizeOf(this)];
+                GCHandle pin = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+                Marshal.StructureToPtr(this, pin.AddrOfPinnedObject(), false);
+                pin.Free();
+                return bytes;
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BranoRo
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct PC_HS_SPK_UNMUTE_CFM_T
+    {
+        public byte src;
+        public byte dest;
+        public UInt16 msg_id;
+        public UInt16 len;
+        public BOOL result;
+    }
+}

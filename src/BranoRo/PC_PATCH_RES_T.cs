@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BranoRo
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct PC_PATCH_RES_T
+    {
+        public byte src;
+        public byte dest;
+        public UInt16 msg_id;
+        public UInt16 len;
+        public UInt16 block_id;
+        public BOOL result;
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BranoRo
+{
+    /// <summary>
+    /// Line before status, in the order the controller logs them (assumed).
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct PC_RING_IND_T
+    {
+        public byte src;
+        public byte dest;
+        public UInt16 msg_id;
+        public UInt16 len;
+        public byte line_id;
+        public RING_STATUS status;
+
+        public byte[] ToBytes
+        {
+            get
+            {
+                byte[] bytes = new byte[Marshal.SizeOf(this)];
+                GCHandle pin = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+                Marshal.StructureToPtr(this, pin.AddrOfPinnedObject(), false);
+                pin.Free();
+                return bytes;
+            }
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BranoRo
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct PC_SETTINGS_REQ_T
+    {
+        public byte src;
+        public byte dest;
+        public UInt16 msg_id;
+        public UInt16 len;
+        public byte headset;
+        public BOOL low_alert;
+        public BOOL mute_alert;
+        public byte range;
+        public byte ringer_tone;
+        public byte ringer_volume;
+        public DIAL_TYPE dial_mode;
+        public SECOND_CALL_ALERT_TYPE sec_alert;
+
+        public byte[] ToBytes
+        {
+            get
+            {
+                byte[] bytes = new byte[Marshal.SizeOf(this)];
+                GCHandle pin = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+                Marshal.StructureToPtr(this, pin.AddrOfPinnedObject(), false);
+                pin.Free();
+                return bytes;
+            }
+        }
+    }
+}

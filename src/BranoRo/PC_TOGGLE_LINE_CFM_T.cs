@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BranoRo
+{
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct PC_TOGGLE_LINE_CFM_T
+    {
+        public byte src;
+        public byte dest;
+        public UInt16 msg_id;
+        public UInt16 len;
+        public BOOL result;
+        public byte active_line_id;
+        public byte hold_line_id;
+    }
+}
