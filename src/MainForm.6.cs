@@ -6,14 +6,11 @@ using System.Windows.Forms;
 using System.Threading;
 using BranoRo;
 using VelvoNix.SettingControl;
-using VelvoNix.Common;
 using VelvoNix.ImControl;
 using System.Resources;
 using System.IO;
 using System.Media;
 using VelvoNix.ButtonCtrl;
-using VelvoNix.UserControls;
-using VelvoNix.Controls;
 
 namespace VelvoNix
 {

@@ -1,7 +1,6 @@
 using System.Data.OleDb;
 using BranoRo;
 using System.Windows.Forms;
-using WELRELIX_Extension;
 
 namespace VelvoNix
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using VelvoNix.ButtonCtrl;
-using VelvoNix.Logger;
 using VelvoNix.Properties;
 
 
