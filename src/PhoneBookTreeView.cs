@@ -246,6 +246,8 @@ namespace VelvoNix
         {
             bool isSucceed = true;
             this.isAskedUser = false;
+            // A Stop pressed after the last contact of the previous import must not cancel this one.
+            this.isCancelImport = false;
             Items contact = this.m_OutlookController.GetContacts(ref isSucceed);
             if(isSucceed == false)
             {
@@ -402,10 +404,10 @@ namespace VelvoNix
         {
             var originalNode = this.treeView_PhoneBook.SelectedNode;
             {
-                var length = originalNode.Nodes.Count <= ContactNode.Nodes.Count ? originalNode.Nodes.Count : ContactNode.Nodes.Count;
-                for (int i = 0; i < length; i++)
+                // Numbers past the end of the new list were removed.
+                for (int i = 0; i < originalNode.Nodes.Count; i++)
                 {
-                    if (!originalNode.Nodes[i].Text.Equals(ContactNode.Nodes[i].Text, StringComparison.InvariantCultureIgnoreCase))
+                    if (i >= ContactNode.Nodes.Count || !originalNode.Nodes[i].Text.Equals(ContactNode.Nodes[i].Text, StringComparison.InvariantCultureIgnoreCase))
                     {
                         this.m_OnUpdatePhoneBookEntry(string.Empty, originalNode.Nodes[i].Text);
                     }
@@ -447,10 +449,10 @@ namespace VelvoNix
         {
             var selectedNode = this.treeView_PhoneBook.SelectedNode;
             {
-                var length = originalNode.Nodes.Count <= NewContactNode.Nodes.Count ? originalNode.Nodes.Count : NewContactNode.Nodes.Count;
-                for (int i = 0; i < length; i++)
+                // Numbers past the end of the new list were removed.
+                for (int i = 0; i < originalNode.Nodes.Count; i++)
                 {
-                    if (!originalNode.Nodes[i].Text.Equals(NewContactNode.Nodes[i].Text, StringComparison.InvariantCultureIgnoreCase))
+                    if (i >= NewContactNode.Nodes.Count || !originalNode.Nodes[i].Text.Equals(NewContactNode.Nodes[i].Text, StringComparison.InvariantCultureIgnoreCase))
                     {
                         this.m_OnUpdatePhoneBookEntry(string.Empty, originalNode.Nodes[i].Text);
                     }
@@ -1132,7 +1134,8 @@ namespace VelvoNix
 
         private void treeView_PhoneBook_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete)
+            // Only a contact row can be deleted: number rows carry no database id.
+            if (e.KeyCode == Keys.Delete && this.treeView_PhoneBook.SelectedNode != null && this.treeView_PhoneBook.SelectedNode.Level == 0)
             {
                 this.CreateUpdatePanel();
                 this.m_PhoneBookPanel.DeleteAction();
