@@ -1,0 +1,39 @@
+// Stands in for Managed DirectX DirectSound (a renderer, not rebuilt): the playback devices it lists.
+// Index 0 is always the primary sound driver (Guid.Empty); while the base is plugged in (usb.in exists
+// in the WELRELIX_STUBS folder) the base's headset sound device follows it.
+using System;
+using System.Collections.Generic;
+using Stubs;
+
+namespace Microsoft.DirectX.DirectSound
+{
+    public class DevicesCollection
+    {
+        #region Members
+        /// <summary>The base's USB audio device; its description is how the program finds it.</summary>
+        internal static readonly DeviceInformation Headset =
+            new DeviceInformation("Speakers (VALDARIX DECT Headset)", new Guid("5f0e3c1a-6d2b-4e8f-9a71-3c4b2d1e0f65"));
+
+        private List<DeviceInformation> m_devices = new List<DeviceInformation>();
+        #endregion
+
+        public DevicesCollection()
+        {
+            m_devices.Add(new DeviceInformation("Primary Sound Driver", Guid.Empty));
+            if (StubChannel.Exists("usb.in"))
+            {
+                m_devices.Add(Headset);
+            }
+        }
+
+        public int Count
+        {
+            get { return m_devices.Count; }
+        }
+
+        public DeviceInformation this[int index]
+        {
+            get { return m_devices[index]; }
+        }
+    }
+}
