@@ -583,6 +583,11 @@ namespace VelvoNix
 
         private void m_usbHidHandle_OnSpecifiedDeviceArrived(object sender, EventArgs e)
         {
+            // The base's dialogue starts as after a device error: the ringer, then status and
+            // version are asked for.
+            ResetHeadsetRinger();
+            m_controller.SEND_PC_BASE_STATUS_REQ();
+            m_controller.SEND_PC_VERSION_REQ();
         }
 
         private void m_usbHidHandle_OnSpecifiedDeviceRemoved(object sender, EventArgs e)
@@ -592,7 +597,7 @@ namespace VelvoNix
             {
                 try
                 {
-                    this.Invoke(new DataRecievedEventHandler(this.m_usbHidHandle_OnSpecifiedDeviceRemoved), new object[] { sender, e });
+                    this.Invoke(new EventHandler(this.m_usbHidHandle_OnSpecifiedDeviceRemoved), new object[] { sender, e });
                 }
                 catch (Exception ext)
                 {
