@@ -36,6 +36,11 @@ namespace VelvoNix
         /// </summary>
         private int SW_SHOW = 1;
 
+        /// <summary>
+        /// Version of the client's API protocol asked for on attach.
+        /// </summary>
+        private const int SKYPE_PROTOCOL = 8;
+
         public SkypeIMControl()
         {
             InitializeComponent();
@@ -49,6 +54,51 @@ namespace VelvoNix
         {
             this.m_SkypeStateLabel.Text = string.Empty;
             m_initSkype.Enabled = true;
+        }
+
+        /// <summary>
+        /// Runs once. The client object is made here, on the UI thread, so its events arrive on that
+        /// thread. The outcome of the attach comes back through OnSkypeAttachmentStatus.
+        /// </summary>
+        private void m_initSkype_Tick(object sender, EventArgs e)
+        {
+            m_initSkype.Enabled = false;
+
+            skype = new SKYPE4COMLib.Skype();
+            m_mutexCall = new MutexCall();
+
+            // The Skype type has a property named AttachmentStatus too, so the events are reached
+            // through the event interface.
+            SKYPE4COMLib._ISkypeEvents_Event events = (SKYPE4COMLib._ISkypeEvents_Event)skype;
+            events.AttachmentStatus += new SKYPE4COMLib._ISkypeEvents_AttachmentStatusEventHandler(OnSkypeAttachmentStatus);
+            events.OnlineStatus += new SKYPE4COMLib._ISkypeEvents_OnlineStatusEventHandler(skype_OnlineStatus);
+            events.CallStatus += new SKYPE4COMLib._ISkypeEvents_CallStatusEventHandler(skype_CallStatus);
+
+            skype.Attach(SKYPE_PROTOCOL, false);
+        }
+
+        /// <summary>
+        /// Runs once per sign-in. A client that has only just become available is attached here,
+        /// and waited for, because the ring tone change that follows needs the attachment. Calls
+        /// that already exist are picked up, and OnReady lets the owner queue those that ring.
+        /// </summary>
+        private void InitSkype()
+        {
+            if (skype.AttachmentStatus != SKYPE4COMLib.TAttachmentStatus.apiAttachSuccess)
+            {
+                skype.Attach(SKYPE_PROTOCOL, true);
+            }
+
+            if (skype.ActiveCalls.Count > 0)
+            {
+                currentCall = skype.ActiveCalls[1];
+                SetControlText(currentCall);
+            }
+
+            if (OnReady != null)
+            {
+                OnReady(this);
+            }
         }
 
         public void RestoreRingToneStatus()

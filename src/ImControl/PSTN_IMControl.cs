@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BranoRo;
 using VelvoNix;
 using VelvoNix.ButtonCtrl;
-using BranoRo.Util;
 
 
 namespace VelvoNix.ImControl
