@@ -14,14 +14,7 @@ namespace BranoRo
 
         public byte[] ToBytes
         {
-            get
-            {
-                byte[] bytes = new byte[Marshal.SizeOf(this)];
-                GCHandle pin = GCHandle.Alloc(bytes, GCHandleType.Pinned);
-                Marshal.StructureToPtr(this, pin.AddrOfPinnedObject(), false);
-                pin.Free();
-                return bytes;
-            }
+            get { return QuadarixController.StructToArry(this); }
         }
     }
 }

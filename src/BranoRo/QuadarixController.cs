@@ -68,6 +68,16 @@ namespace BranoRo
             return obj;
         }
 
+        // The reverse of ArryToStruct, for the ToBytes of each message that is sent.
+        public static byte[] StructToArry(object pack)
+        {
+            byte[] bytes = new byte[Marshal.SizeOf(pack)];
+            GCHandle pin = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+            Marshal.StructureToPtr(pack, pin.AddrOfPinnedObject(), false);
+            pin.Free();
+            return bytes;
+        }
+
         #endregion
 
         #region Public Properties
