@@ -268,6 +268,11 @@ namespace VelvoNix.ImControl
 
             SetControl(m_LyncClient.State);
 
+            // Lync may be started again after a sign-out on the same client: the handlers of the
+            // earlier start are dropped first, so each event is handled once.
+            m_LyncClient.StateChanged -= m_LyncClient_StateChanged;
+            m_LyncClient.ConversationManager.ConversationAdded -= ConversationManager_ConversationAdded;
+            m_LyncClient.ConversationManager.ConversationRemoved -= ConversationManager_ConversationRemoved;
             m_LyncClient.StateChanged += new EventHandler<ClientStateChangedEventArgs>(m_LyncClient_StateChanged);
 
             m_LyncClient.ConversationManager.ConversationAdded += new EventHandler<ConversationManagerEventArgs>(ConversationManager_ConversationAdded);
