@@ -161,7 +161,7 @@ namespace VelvoNix
             m_statusCollection.m_skip_VR_Action = true;
             m_vrClose.Enabled = false;
             System.Random r = new Random();
-            int i = r.Next(1, 5);
+            int i = r.Next(1, 4);
             if (i == 1)
             {
                 m_vrClose.Interval = BranoRo.Voice.GetSoundLength(BranoRo.Voice.VR_Cancel_NotRecognize1) + 100;
