@@ -129,6 +129,7 @@ namespace VelvoNix
                         string reas = m_PSTN_IMControl.CanVisualAlert ? Properties.Resources.PSTN_LINE_NOT_PLUGIN : string.Empty;
                         m_landlineShortCut.Image = Properties.Resources.New_People_Off;
                         m_PSTN_IMControl.ShowMessage(reas);
+                        m_PSTN_IMControl.IsNotPlugIn = true;
                     }
                     break;
 
@@ -222,7 +223,7 @@ namespace VelvoNix
                     break;
 
                 // An unsolicited status change uses the same struct as the confirm. Unlike the
-                // confirm branch, this one tests for CMW_FALSE explicitly and tracks IsNotPlugIn.
+                // confirm branch, this one tests for CMW_FALSE explicitly and clears IsNotPlugIn.
                 case MESSAGE_ID.PC_BASE_STATUS_IND:
                     m_statusCollection.m_baseStatus =
                         (PC_BASE_STATUS_CFM_T) QuadarixController.ArryToStruct(typeof (PC_BASE_STATUS_CFM_T), data);
@@ -1003,10 +1004,10 @@ namespace VelvoNix
                         if (toggleLine.active_line_id == 0)
                         {
                             m_statusCollection.m_IM_HasStarted = false;
-                            m_modeName.Text = ConvertModeToString(m_statusCollection.m_baseStatus.mode);
                             m_statusCollection.m_isPSTNLineConnected = true;
                             m_statusCollection.m_isPCLineConnected = true;
                             m_statusCollection.m_baseStatus.mode = MODE.PSTN;
+                            m_modeName.Text = ConvertModeToString(m_statusCollection.m_baseStatus.mode);
                             if (!m_durationCounter.Enabled)
                             {
                                 m_durationCounter.Enabled = true;

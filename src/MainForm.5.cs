@@ -628,14 +628,15 @@ namespace VelvoNix
                 }
                 else
                 {
-                    // string.Replace throws on an empty oldValue, so "A" is used when there is no
-                    // last number. "A" never survives the filter, so the whole text becomes
-                    // tempResult.
+                    // "A" is used when there is no last number. "A" never survives the filter, so
+                    // the whole text becomes tempResult.
                     m_lastDialnumber = string.IsNullOrEmpty(m_lastDialnumber) ? "A" : m_lastDialnumber;
                     // tempResult is what was added since the last pass. For example, last "123"
                     // and now "1234" give "4", which is live-dialed only while a PSTN call is up
-                    // on an active base with the headset off.
-                    tempResult = m_recentCB.Text.Replace(m_lastDialnumber, string.Empty);
+                    // on an active base with the headset off. Only one occurrence of the last
+                    // text is taken out, so last "5" and now "55" give "5".
+                    int lastAt = m_recentCB.Text.IndexOf(m_lastDialnumber, StringComparison.Ordinal);
+                    tempResult = lastAt < 0 ? m_recentCB.Text : m_recentCB.Text.Remove(lastAt, m_lastDialnumber.Length);
                     m_lastDialnumber = m_recentCB.Text;
                     m_clearPredialLabel.Visible = m_recentCB.Text.Length > 0;
                     if (!string.IsNullOrEmpty(tempResult) &&
@@ -858,7 +859,7 @@ namespace VelvoNix
                 {
                     m_personName.Text = Properties.Resources.LifterModeCaption1;
                     m_phoneNumber.Text = Properties.Resources.LifterModeCaption2;
-                    m_landlineLcdBoard.Text = Properties.Resources.LifterModeCaption1+ Properties.Resources.LifterModeCaption2;
+                    m_landlineLcdBoard.Text = Properties.Resources.LifterModeCaption1 + "\n" + Properties.Resources.LifterModeCaption2;
                     m_cleanerTimer.Enabled = false;
                     m_cleanerTimer.Enabled = true;
                     return;
@@ -880,11 +881,12 @@ namespace VelvoNix
             else
             {
                 m_statusCollection.m_PendingCallerName.Clear();
-                m_statusCollection.m_PendingCallerName.Add(phoneNumber, cantactName);
 
                 // Tag 0 turns on input filtering in m_recentCB_TextChanged.
                 m_recentCB.Tag = 0;
                 m_recentCB.Text = phoneNumber.Replace("-", string.Empty);
+                // Keyed by the filtered text GoDial looks the name up with.
+                m_statusCollection.m_PendingCallerName.Add(m_recentCB.Text, cantactName);
                 m_recentCB.ForeColor = Color.Black;
                 m_recentCB.Focus();
                 m_recentCB.SelectionStart = m_recentCB.Text.Length;

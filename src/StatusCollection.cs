@@ -11,8 +11,17 @@ namespace VelvoNix
     /// </summary>
     internal class StatusCollection
     {
-        [DllImport("user32.dll")]
-        public static extern bool SetForegroundWindow(IntPtr hWnd);
+        [DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
+        private static extern bool SetForegroundWindowNative(IntPtr hWnd);
+
+        /// <summary>
+        /// Brings the window to the foreground. The Win32 call exists only on Windows; elsewhere
+        /// the window is left where it is.
+        /// </summary>
+        public static bool SetForegroundWindow(IntPtr hWnd)
+        {
+            return Environment.OSVersion.Platform == PlatformID.Win32NT && SetForegroundWindowNative(hWnd);
+        }
 
         #region Base and headsets
         public PC_BASE_STATUS_CFM_T m_baseStatus;

@@ -1,6 +1,6 @@
 // Stands in for Managed DirectX DirectSound (a renderer, not rebuilt): the playback devices it lists.
-// Index 0 is always the primary sound driver (Guid.Empty); while the base is plugged in (usb.in exists
-// in the WELRELIX_STUBS folder) the base's headset sound device follows it.
+// Index 0 is always the primary sound driver (Guid.Empty); with the WELRELIX_STUBS folder the PC's own
+// speakers follow it, then, while the base is plugged in (usb.in exists there), the base's headset.
 using System;
 using System.Collections.Generic;
 using Stubs;
@@ -20,6 +20,10 @@ namespace Microsoft.DirectX.DirectSound
         public DevicesCollection()
         {
             m_devices.Add(new DeviceInformation("Primary Sound Driver", Guid.Empty));
+            if (StubChannel.Folder != null)
+            {
+                m_devices.Add(new DeviceInformation("Speakers (PC)", new Guid("0b7c2e4d-1a3f-4c5e-8d9b-6e2f1a0c3b47")));
+            }
             if (StubChannel.Exists("usb.in"))
             {
                 m_devices.Add(Headset);
