@@ -41,18 +41,18 @@ namespace Stubs
         }
 
         /// <summary>
-        /// Reads &lt;host&gt;.in from its start on a background thread, then follows what is appended,
-        /// handing each complete line to onLine, while running() holds.
+        /// Reads &lt;host&gt;.in on a background thread, from its start (or from its present end), then
+        /// follows what is appended, handing each complete line to onLine, while running() holds.
         /// </summary>
-        public static Thread Follow(string host, Action<string> onLine, Func<bool> running)
+        public static Thread Follow(string host, Action<string> onLine, Func<bool> running, bool fromEnd = false)
         {
             string folder = Folder;
+            string path = folder == null ? null : Path.Combine(folder, host + ".in");
+            long position = fromEnd && File.Exists(path) ? new FileInfo(path).Length : 0;
             Thread thread = new Thread(() =>
             {
                 if (folder == null)
                     return;
-                string path = Path.Combine(folder, host + ".in");
-                long position = 0;
                 string pending = string.Empty;
                 while (running())
                 {

@@ -86,38 +86,13 @@ static class SpeechEngineProgram
     /// <summary>The first line appended to speech.in once listening starts, or null after the time-out.</summary>
     private static string Listen(string lists)
     {
-        string path = StubChannel.Folder == null ? null : Path.Combine(StubChannel.Folder, "speech.in");
-        long position = path != null && File.Exists(path) ? new FileInfo(path).Length : 0;
-        StubChannel.Write("speech", "listen " + lists);
-        string pending = string.Empty;
+        string heard = null;
         Stopwatch silence = Stopwatch.StartNew();
-        while (silence.ElapsedMilliseconds < LISTEN_TIMEOUT_MS)
-        {
-            if (path != null && File.Exists(path))
-            {
-                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
-                {
-                    fs.Seek(position, SeekOrigin.Begin);
-                    using (StreamReader reader = new StreamReader(fs))
-                    {
-                        pending += reader.ReadToEnd();
-                        position = fs.Position;
-                    }
-                }
-                int end;
-                while ((end = pending.IndexOf('\n')) >= 0)
-                {
-                    string line = pending.Substring(0, end).Trim();
-                    pending = pending.Substring(end + 1);
-                    if (line.Length > 0 && !line.StartsWith("#"))
-                    {
-                        return line;
-                    }
-                }
-            }
-            Thread.Sleep(50);
-        }
-        return null;
+        Thread reader = StubChannel.Follow("speech", line => heard = heard ?? line,
+            () => heard == null && silence.ElapsedMilliseconds < LISTEN_TIMEOUT_MS, true);
+        StubChannel.Write("speech", "listen " + lists);
+        reader.Join();
+        return heard;
     }
 
     /// <summary>Lower case, words of letters and digits separated by single spaces.</summary>
