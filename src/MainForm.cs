@@ -432,6 +432,8 @@ namespace VelvoNix
             this.Top = DefinedTop > -10000 ? DefinedTop : (Screen.PrimaryScreen.WorkingArea.Height - height) / 2;
             this.Width = width;
             this.Height = height;
+            // Mono applies CenterScreen after Load, which would undo the position set here.
+            this.StartPosition = FormStartPosition.Manual;
 
             // The product and vendor ids are parsed from hexadecimal text. They have to be set
             // before CheckDevicePresent so the port knows which device to look for.

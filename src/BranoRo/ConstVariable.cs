@@ -92,12 +92,10 @@ namespace BranoRo
 
         /// <summary>
         /// Where version.xml is read from; the configuration file names it so that a run can point
-        /// it at another server.
+        /// it at another server. It is read once into this field, which a test can point as well
+        /// (Mono hands out a new read-only copy of the appSettings at each read).
         /// </summary>
-        public static string UpdateLink
-        {
-            get { return ConfigurationManager.AppSettings["UpdateLink"]; }
-        }
+        public static string UpdateLink = ConfigurationManager.AppSettings["UpdateLink"];
 
         // Both are taken from the Url and CheckSum of the last version.xml read.
         public static string SetupLink;

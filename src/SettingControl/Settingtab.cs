@@ -420,6 +420,11 @@ namespace VelvoNix.SettingControl
             GetValueFromXml(m_doc, m_lyncIncompatibleCB);
 
             m_pcSpeakerList.Tag = GetValueFromXml(m_doc, m_pcSpeakerList.Name);
+            // PlayBackDeviceGuid reads the selection, so it goes back to the saved device too.
+            if (m_deviceGuidList.Count > 0)
+            {
+                m_pcSpeakerList.SelectedIndex = Math.Max(0, m_deviceGuidList.FindIndex(g => g.ToString("B").Equals(m_pcSpeakerList.Tag)));
+            }
 
             defaultModeIndex = m_DefaultModeCbo.SelectedIndex;
         }
@@ -988,6 +993,8 @@ namespace VelvoNix.SettingControl
             }
             catch (Exception)
             {
+                // No Root: version.xml could not be read, which the callers tell by an empty version.
+                m_resourcesVersion = string.Empty;
             }
         }
 
