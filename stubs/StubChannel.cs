@@ -36,7 +36,20 @@ namespace Stubs
                 return;
             lock (s_writeLock)
             {
-                File.AppendAllText(Path.Combine(folder, host + ".out"), line + "\n");
+                // Whoever reads the file (a test, a shell) may hold it for a moment; the line goes
+                // in once it is let go.
+                for (int attempt = 0; ; attempt++)
+                {
+                    try
+                    {
+                        File.AppendAllText(Path.Combine(folder, host + ".out"), line + "\n");
+                        return;
+                    }
+                    catch (IOException) when (attempt < 100)
+                    {
+                        Thread.Sleep(20);
+                    }
+                }
             }
         }
 
