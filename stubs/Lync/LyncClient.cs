@@ -31,6 +31,8 @@ namespace Microsoft.Lync.Model
 
         private LyncClient()
         {
+            // The follower runs while this is the client, so it is made the client before it starts.
+            s_client = this;
             StubChannel.Follow("lync", OnLine, () => s_client == this);
         }
 

@@ -140,12 +140,14 @@ public class PhoneBookTests : IDisposable
         File.WriteAllLines(Path.Combine(stubs, "outlook.in"), new[] { "Ann|Lee|+44 20 7946 0000||555-1234|", "DL:Team", "No|Number", "Bob||||+1 555 0100" });
         Environment.SetEnvironmentVariable("WELRELIX_STUBS", stubs);
         Add("Carl", "5550001");
+        var worker = (System.ComponentModel.BackgroundWorker)typeof(PhoneBookTreeView).GetField("m_ImportBackgroundWorker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_book);
         for (int run = 0; run < 2; run++)
         {
             m_book.ImportFromOutlook();
             Click("m_yesBtn");
             DateTime end = DateTime.Now.AddSeconds(30);
-            while (Message != string.Format(Resources.MsgImportFinish, 2) && DateTime.Now < end)
+            // The worker shows the finish just before it ends; a Yes before it has ended is ignored.
+            while ((Message != string.Format(Resources.MsgImportFinish, 2) || worker.IsBusy) && DateTime.Now < end)
             {
                 // A Stop pressed once the last contact is in must leave the next import whole.
                 if (run == 0 && Message == string.Format(Resources.MsgImportingOutlook.Replace("\\n", "\n"), 1, 3))
