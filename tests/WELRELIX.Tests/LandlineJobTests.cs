@@ -247,7 +247,7 @@ public class LandlineJobTests
             run.Run(r =>
             {
                 Idle(r, MODE.USB_PSTN);
-                File.AppendAllText(r.StubFile("skype.in"), "ring 1 alice Alice Smith\n");
+                ProgramRun.Append(r.StubFile("skype.in"), "ring 1 alice Alice Smith");
                 Until(() => r.Field<StatusCollection>("m_statusCollection").m_IncomingOrderList.Count > 0);
                 Connected(r, MODE.USB_PSTN, CALL_STATUS.LINE_FREE, CALL_STATUS.LINE_CONNECTED);
                 string skype = r.StubFile("skype.out");

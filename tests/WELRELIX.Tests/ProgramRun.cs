@@ -92,7 +92,19 @@ internal sealed class ProgramRun : IDisposable
     {
         byte[] header = { 1, 0, (byte)COMM_MODULE.COMM_MODULE_BASE, (byte)COMM_MODULE.COMM_MODULE_PC,
             (byte)id, (byte)((int)id >> 8), (byte)(6 + fields.Length), 0 };
-        File.AppendAllText(StubFile("usb.in"), BitConverter.ToString(header.Concat(fields).ToArray()) + "\n");
+        Append(StubFile("usb.in"), BitConverter.ToString(header.Concat(fields).ToArray()));
+    }
+
+    /// <summary>
+    /// Appends a line to a stand-in's .in file. The stand-in may be reading it, and under Mono an
+    /// append that shares the file only for reading then fails now and again.
+    /// </summary>
+    public static void Append(string path, string line)
+    {
+        using (StreamWriter writer = new StreamWriter(new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite)))
+        {
+            writer.Write(line + "\n");
+        }
     }
 
     /// <summary>The ids of the messages the program has sent to the base, in order.</summary>

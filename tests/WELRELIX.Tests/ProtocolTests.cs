@@ -74,7 +74,7 @@ namespace WELRELIX.Tests
 
         private void Feed(params string[] reports)
         {
-            File.AppendAllText(InFile, string.Join("\n", reports) + "\n");
+            ProgramRun.Append(InFile, string.Join("\n", reports));
         }
 
         private static bool WaitFor(Func<bool> done)

@@ -65,7 +65,7 @@ public class SoftphoneJobTests
                 Label state = StateLabel(r, "m_skypeIMControl", "m_SkypeStateLabel");
                 Assert.True(Shows(state, "Logged in"));
                 Base(r, CALL_STATUS.LINE_FREE);
-                File.AppendAllText(r.StubFile("skype.in"), "ring 1 alice Alice Smith\n");
+                ProgramRun.Append(r.StubFile("skype.in"), "ring 1 alice Alice Smith");
                 Assert.True(Shows(state, "Alice Smith"));
                 Assert.True(r.Field<Timer>("m_ringTimer").Enabled);
                 Assert.Contains(MESSAGE_ID.PC_RING_IND, r.Sent());
@@ -79,7 +79,7 @@ public class SoftphoneJobTests
                 Click(r, "m_skypeIMControl", "button_CallControl_Click");
                 Assert.True(Asked(r, "skype", "resume 1"));
 
-                File.AppendAllText(r.StubFile("skype.in"), "ring 2 bob Bob\n");
+                ProgramRun.Append(r.StubFile("skype.in"), "ring 2 bob Bob");
                 Assert.True(Shows(state, "Bob"));
                 Click(r, "m_skypeIMControl", "label_SkypeForward_Click");
                 Assert.True(Shows(state, "Alice Smith"));
@@ -111,7 +111,7 @@ public class SoftphoneJobTests
                     Label state = StateLabel(r, "m_lyncIMControl", "m_LyncStateLabel");
                     Assert.True(Shows(state, "Logged in"));
                     Base(r, CALL_STATUS.LINE_FREE);
-                    File.AppendAllText(r.StubFile("lync.in"), "ring 7 Bob Jones\n");
+                    ProgramRun.Append(r.StubFile("lync.in"), "ring 7 Bob Jones");
                     Assert.True(Shows(state, "Bob Jones"));
                     Assert.True(r.Field<Timer>("m_ringTimer").Enabled);
 
@@ -153,7 +153,7 @@ public class SoftphoneJobTests
                 {
                     Label state = StateLabel(r, "m_lyncIMControl", "m_LyncStateLabel");
                     Assert.True(Shows(state, "Logged in"));
-                    File.AppendAllText(r.StubFile("lync.in"), "state SignedOut\n");
+                    ProgramRun.Append(r.StubFile("lync.in"), "state SignedOut");
                     Assert.True(Shows(state, "Logged out"));
                     Timer checking = r.Field<Timer>("m_lyncProgramCheckingTimer");
                     Assert.True(checking.Enabled);
@@ -170,7 +170,7 @@ public class SoftphoneJobTests
                         process.Kill();
                         process.WaitForExit();
                     }
-                    File.AppendAllText(r.StubFile("lync.in"), "state SignedIn\nring 8 Ann Lee\n");
+                    ProgramRun.Append(r.StubFile("lync.in"), "state SignedIn\nring 8 Ann Lee");
                     Assert.True(Shows(state, "Ann Lee"));
                     Assert.Equal(1, Queued(r));
                 });

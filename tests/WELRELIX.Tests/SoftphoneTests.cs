@@ -65,7 +65,7 @@ namespace WELRELIX.Tests
 
         private void Host(string file, string line)
         {
-            File.AppendAllText(Path.Combine(m_folder, file), line + "\n");
+            ProgramRun.Append(Path.Combine(m_folder, file), line);
         }
 
         private string[] Requests(string file)

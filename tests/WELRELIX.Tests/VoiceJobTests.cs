@@ -26,7 +26,7 @@ public class VoiceJobTests
     private static void Say(ProgramRun r, int listens, string text)
     {
         Assert.True(ProgramRun.WaitFor(() => Lines(r, "speech.out").Count(l => l.StartsWith("listen ")) >= listens));
-        File.AppendAllText(r.StubFile("speech.in"), text + "\n");
+        ProgramRun.Append(r.StubFile("speech.in"), text);
     }
 
     /// <summary>Contacts in the phone book, and the voice word list rebuilt from them.</summary>
@@ -108,7 +108,7 @@ public class VoiceJobTests
                 object skype = r.Field<object>("m_skypeIMControl");
                 Label state = (Label)skype.GetType().GetField("m_SkypeStateLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(skype);
                 Assert.True(ProgramRun.WaitFor(() => state.Text.Contains("Logged in")));
-                File.AppendAllText(r.StubFile("skype.in"), "ring 7 alice Alice Smith\n");
+                ProgramRun.Append(r.StubFile("skype.in"), "ring 7 alice Alice Smith");
                 Assert.True(Sent(r, MESSAGE_ID.PC_VOICE_ANNOUNCE_SESSION_START_IND));
                 AnnounceLine(r, CALL_STATUS.LINE_FREE, CALL_STATUS.LINE_RINGING);
                 Say(r, 1, "reject");

@@ -128,7 +128,7 @@ public class VoiceTests : IDisposable
         string speechOut = Path.Combine(m_stubs, "speech.out");
         ++m_listens;
         Pump(() => File.Exists(speechOut) && File.ReadAllLines(speechOut).Count(l => l.StartsWith("listen ")) >= m_listens);
-        File.AppendAllText(Path.Combine(m_stubs, "speech.in"), text + "\n");
+        ProgramRun.Append(Path.Combine(m_stubs, "speech.in"), text);
     }
 
     private static void Pump(Func<bool> done)
