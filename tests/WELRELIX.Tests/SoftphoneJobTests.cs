@@ -95,42 +95,15 @@ public class SoftphoneJobTests
         }
     }
 
-    // Job 12: a Lync call rings the headset, is answered from the base, held and resumed from the
-    // Lync control, and ended there, which puts the headset on hook.
-    [Fact]
-    public void LyncCallRingsTheHeadsetIsAnsweredFromTheBaseHeldAndEndedFromTheControl()
+    /// <summary>Runs the program with a base and with Lync installed: its key in Mono's registry.</summary>
+    private static void RunWithLync(Action<ProgramRun> script)
     {
         using (RegistryKey key = Registry.LocalMachine.CreateSubKey(LyncKey))
             key.SetValue("ProcessName", "communicator.exe");
         try
         {
             using (ProgramRun run = new ProgramRun(true))
-            {
-                run.Run(r =>
-                {
-                    Label state = StateLabel(r, "m_lyncIMControl", "m_LyncStateLabel");
-                    Assert.True(Shows(state, "Logged in"));
-                    Base(r, CALL_STATUS.LINE_FREE);
-                    ProgramRun.Append(r.StubFile("lync.in"), "ring 7 Bob Jones");
-                    Assert.True(Shows(state, "Bob Jones"));
-                    Assert.True(r.Field<Timer>("m_ringTimer").Enabled);
-
-                    Base(r, CALL_STATUS.LINE_CONNECTED);
-                    Assert.True(Asked(r, "lync", "accept 7"));
-                    Assert.True(Shows(state, "On call with"));
-                    Assert.False(r.Field<Timer>("m_ringTimer").Enabled);
-                    Click(r, "m_lyncIMControl", "m_LyncCallControl_Click");
-                    Assert.True(Shows(state, "On hold"));
-                    Click(r, "m_lyncIMControl", "m_LyncCallControl_Click");
-                    Assert.True(Shows(state, "On call with"));
-
-                    int sent = r.Sent().Count;
-                    Click(r, "m_lyncIMControl", "m_LyncCallFinish_Click");
-                    Assert.True(Shows(state, "Call ended"));
-                    Assert.True(ProgramRun.WaitFor(() => r.Sent().Skip(sent).Contains(MESSAGE_ID.PC_HS_ONHOOK_REQ)));
-                    Assert.Equal(new[] { "accept 7", "hold 7", "retrieve 7", "disconnect 7" }, File.ReadAllLines(r.StubFile("lync.out")));
-                });
-            }
+                run.Run(script);
         }
         finally
         {
@@ -138,47 +111,66 @@ public class SoftphoneJobTests
         }
     }
 
+    // Job 12: a Lync call rings the headset, is answered from the base, held and resumed from the
+    // Lync control, and ended there, which puts the headset on hook.
+    [Fact]
+    public void LyncCallRingsTheHeadsetIsAnsweredFromTheBaseHeldAndEndedFromTheControl()
+    {
+        RunWithLync(r =>
+        {
+            Label state = StateLabel(r, "m_lyncIMControl", "m_LyncStateLabel");
+            Assert.True(Shows(state, "Logged in"));
+            Base(r, CALL_STATUS.LINE_FREE);
+            ProgramRun.Append(r.StubFile("lync.in"), "ring 7 Bob Jones");
+            Assert.True(Shows(state, "Bob Jones"));
+            Assert.True(r.Field<Timer>("m_ringTimer").Enabled);
+
+            Base(r, CALL_STATUS.LINE_CONNECTED);
+            Assert.True(Asked(r, "lync", "accept 7"));
+            Assert.True(Shows(state, "On call with"));
+            Assert.False(r.Field<Timer>("m_ringTimer").Enabled);
+            Click(r, "m_lyncIMControl", "m_LyncCallControl_Click");
+            Assert.True(Shows(state, "On hold"));
+            Click(r, "m_lyncIMControl", "m_LyncCallControl_Click");
+            Assert.True(Shows(state, "On call with"));
+
+            int sent = r.Sent().Count;
+            Click(r, "m_lyncIMControl", "m_LyncCallFinish_Click");
+            Assert.True(Shows(state, "Call ended"));
+            Assert.True(ProgramRun.WaitFor(() => r.Sent().Skip(sent).Contains(MESSAGE_ID.PC_HS_ONHOOK_REQ)));
+            Assert.Equal(new[] { "accept 7", "hold 7", "retrieve 7", "disconnect 7" }, File.ReadAllLines(r.StubFile("lync.out")));
+        });
+    }
+
     // Lync signs out, the program waits for the client's process and starts Lync again on the same
     // client: a call that then rings is queued once, not once per start.
     [Fact]
     public void LyncStartedAgainAfterSignOutQueuesARingOnce()
     {
-        using (RegistryKey key = Registry.LocalMachine.CreateSubKey(LyncKey))
-            key.SetValue("ProcessName", "communicator.exe");
-        try
+        RunWithLync(r =>
         {
-            using (ProgramRun run = new ProgramRun(true))
-            {
-                run.Run(r =>
-                {
-                    Label state = StateLabel(r, "m_lyncIMControl", "m_LyncStateLabel");
-                    Assert.True(Shows(state, "Logged in"));
-                    ProgramRun.Append(r.StubFile("lync.in"), "state SignedOut");
-                    Assert.True(Shows(state, "Logged out"));
-                    Timer checking = r.Field<Timer>("m_lyncProgramCheckingTimer");
-                    Assert.True(checking.Enabled);
+            Label state = StateLabel(r, "m_lyncIMControl", "m_LyncStateLabel");
+            Assert.True(Shows(state, "Logged in"));
+            ProgramRun.Append(r.StubFile("lync.in"), "state SignedOut");
+            Assert.True(Shows(state, "Logged out"));
+            Timer checking = r.Field<Timer>("m_lyncProgramCheckingTimer");
+            Assert.True(checking.Enabled);
 
-                    string client = r.StubFile("communicator");
-                    File.Copy("/bin/sleep", client);
-                    Process process = Process.Start(client, "60");
-                    try
-                    {
-                        Assert.True(ProgramRun.WaitFor(() => !checking.Enabled));
-                    }
-                    finally
-                    {
-                        process.Kill();
-                        process.WaitForExit();
-                    }
-                    ProgramRun.Append(r.StubFile("lync.in"), "state SignedIn\nring 8 Ann Lee");
-                    Assert.True(Shows(state, "Ann Lee"));
-                    Assert.Equal(1, Queued(r));
-                });
+            string client = r.StubFile("communicator");
+            File.Copy("/bin/sleep", client);
+            Process process = Process.Start(client, "60");
+            try
+            {
+                Assert.True(ProgramRun.WaitFor(() => !checking.Enabled));
             }
-        }
-        finally
-        {
-            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\IM Providers");
-        }
+            finally
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
+            ProgramRun.Append(r.StubFile("lync.in"), "state SignedIn\nring 8 Ann Lee");
+            Assert.True(Shows(state, "Ann Lee"));
+            Assert.Equal(1, Queued(r));
+        });
     }
 }
