@@ -250,6 +250,7 @@ namespace VelvoNix
             this.m_messagePanel.ResumeLayout(false);
             this.m_buttonPanel.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

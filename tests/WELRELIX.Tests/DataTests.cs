@@ -123,6 +123,10 @@ public class DataTests : IDisposable
             LogEditView card = log.Parent.Controls.OfType<LogEditView>().Single();
             ((Button)card.Controls.Find("m_createBtn", true)[0]).PerformClick();
             Assert.Equal("5551234", card.Controls.Find("m_mobileTB", true)[0].Text);
+            // The form shows whole, its Save button inside every panel that holds it.
+            Control save = card.Controls.Find("m_saveBtn", true)[0];
+            for (Control panel = save.Parent; panel != card; panel = panel.Parent)
+                Assert.True(panel.RectangleToScreen(panel.ClientRectangle).Contains(save.RectangleToScreen(save.ClientRectangle)));
             card.Controls.Find("m_nameTB", true)[0].Text = "Ann Lee";
             ((Button)card.Controls.Find("m_saveBtn", true)[0]).PerformClick();
 
