@@ -742,6 +742,8 @@ namespace VelvoNix
             if (disposing && components != null)
             {
                 components.Dispose();
+                // Mono's container does not hold the tray icon; left to its finalizer, it outlives the display.
+                m_notifyIcon.Dispose();
             }
             base.Dispose(disposing);
         }
