@@ -74,22 +74,21 @@ namespace VelvoNix
                                 m_PSTN_IMControl.ShowMessage(Properties.Resources.HeadSetIdle);
                             }
                             // With two paired headsets, the same settings go to headset 2 and
-                            // headset 1. Otherwise only the current headset is configured. The
-                            // fifth argument is always passed as 255.
+                            // headset 1. Otherwise only the current headset is configured.
                             if (m_statusCollection.m_baseStatus.paired_headsets == 2)
                             {
                                 m_controller.SEND_PC_SETTINGS_REQ_T(2, m_settingTab.LowBatteryAlert,
-                                    m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, 255,
+                                    m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, m_settingTab.RingerVolume,
                                     m_settingTab.DialType, m_settingTab.SecondCallAlertType);
                                 m_controller.SEND_PC_SETTINGS_REQ_T(1, m_settingTab.LowBatteryAlert,
-                                    m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, 255,
+                                    m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, m_settingTab.RingerVolume,
                                     m_settingTab.DialType, m_settingTab.SecondCallAlertType);
                             }
                             else
                             {
                                 m_controller.SEND_PC_SETTINGS_REQ_T(m_statusCollection.m_currentHeadsetId,
                                     m_settingTab.LowBatteryAlert, m_settingTab.Mute_Alert, m_settingTab.Range,
-                                    m_settingTab.RingerTone, 255, m_settingTab.DialType, m_settingTab.SecondCallAlertType);
+                                    m_settingTab.RingerTone, m_settingTab.RingerVolume, m_settingTab.DialType, m_settingTab.SecondCallAlertType);
                             }
 
                             m_activeHeadsetId.Text = m_statusCollection.m_currentHeadsetId.ToString();

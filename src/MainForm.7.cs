@@ -807,12 +807,12 @@ namespace VelvoNix
             // 1. Otherwise they go only to the current headset.
             if (m_statusCollection.m_baseStatus.paired_headsets == 2)
             {
-                m_controller.SEND_PC_SETTINGS_REQ_T(2, m_settingTab.LowBatteryAlert, m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, 0xFF, m_settingTab.DialType, m_settingTab.SecondCallAlertType);
-                m_controller.SEND_PC_SETTINGS_REQ_T(1, m_settingTab.LowBatteryAlert, m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, 0xFF, m_settingTab.DialType, m_settingTab.SecondCallAlertType);
+                m_controller.SEND_PC_SETTINGS_REQ_T(2, m_settingTab.LowBatteryAlert, m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, m_settingTab.RingerVolume, m_settingTab.DialType, m_settingTab.SecondCallAlertType);
+                m_controller.SEND_PC_SETTINGS_REQ_T(1, m_settingTab.LowBatteryAlert, m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, m_settingTab.RingerVolume, m_settingTab.DialType, m_settingTab.SecondCallAlertType);
             }
             else
             {
-                m_controller.SEND_PC_SETTINGS_REQ_T(m_statusCollection.m_currentHeadsetId, m_settingTab.LowBatteryAlert, m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, 0xFF, m_settingTab.DialType, m_settingTab.SecondCallAlertType);
+                m_controller.SEND_PC_SETTINGS_REQ_T(m_statusCollection.m_currentHeadsetId, m_settingTab.LowBatteryAlert, m_settingTab.Mute_Alert, m_settingTab.Range, m_settingTab.RingerTone, m_settingTab.RingerVolume, m_settingTab.DialType, m_settingTab.SecondCallAlertType);
             }
 
             ResetHeadsetRinger();

@@ -1,6 +1,7 @@
 // Stands in for Managed DirectX DirectSound (a renderer, not rebuilt): the playback devices it lists.
 // Index 0 is always the primary sound driver (Guid.Empty); with the WELRELIX_STUBS folder the PC's own
-// speakers follow it, then, while the base is plugged in (usb.in exists there), the base's headset.
+// speakers and headphones follow it, then, while the base is plugged in (usb.in exists there), the base's
+// headset.
 using System;
 using System.Collections.Generic;
 using Stubs;
@@ -23,6 +24,7 @@ namespace Microsoft.DirectX.DirectSound
             if (StubChannel.Folder != null)
             {
                 m_devices.Add(new DeviceInformation("Speakers (PC)", new Guid("0b7c2e4d-1a3f-4c5e-8d9b-6e2f1a0c3b47")));
+                m_devices.Add(new DeviceInformation("Headphones (PC)", new Guid("7d3a9b61-2c4e-4f08-b5d2-9e1c6a4f8b23")));
             }
             if (StubChannel.Exists("usb.in"))
             {

@@ -95,14 +95,16 @@ public class AppJobTests
     }
 
     // Jobs 5 and 22: closing hides the window to the tray; the tray's Show and a click, or the
-    // message a second start sends, bring it back; Quit ends the program.
+    // message a second start sends, bring it back; Quit ends the program and takes the tray icon down.
     [Fact]
     public void CloseHidesToTheTrayFromWhereItIsShownAndQuitEnds()
     {
         using (ProgramRun run = new ProgramRun(false))
         {
+            bool trayIconGone = false;
             run.Run(r =>
             {
+                r.Field<NotifyIcon>("m_notifyIcon").Disposed += (sender, e) => trayIconGone = true;
                 r.Call("m_minimizeBtn_Click", null, EventArgs.Empty);
                 Assert.False(r.Form.Visible);
                 r.Call("m_showToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -116,11 +118,13 @@ public class AppJobTests
                 Assert.True(r.Form.Visible);
             });
             Assert.True(run.Form.IsDisposed);
+            Assert.True(trayIconGone);
         }
     }
 
-    // Job 19: a page is shown; Apply saves the settings and sends them to the base; leaving the tab
-    // undoes what was not applied, the chosen PC speaker too.
+    // Job 19: a page is shown; Apply saves the settings and sends them to the base, as the next
+    // connection does, and the next ring plays on the chosen PC speaker; leaving the tab undoes what
+    // was not applied, the chosen PC speaker too.
     [Fact]
     public void AppliedSettingsAreSavedAndSentAndUnappliedOnesUndone()
     {
@@ -132,22 +136,25 @@ public class AppJobTests
                 r.Call("m_settingsBtn_Click", null, EventArgs.Empty);
                 TabCall(r, "m_settingTabBtn_Click", Tab<Label>(r, "m_LandlineBtn"));
                 Assert.True(Tab<Panel>(r, "m_LandlinePanel").Visible);
-                // Two more PC speakers join the stand-in's list, as the tab's loading adds them.
+                // The stand-in lists the PC's speakers, then its headphones.
                 List<Guid> devices = Tab<List<Guid>>(r, "m_deviceGuidList");
                 ComboBox speakers = Tab<ComboBox>(r, "m_pcSpeakerList");
-                devices.AddRange(new[] { Guid.NewGuid(), Guid.NewGuid() });
-                speakers.Items.AddRange(new object[] { "Speakers", "Headphones" });
-                speakers.SelectedIndex = 0;
+                speakers.SelectedIndex = 1;
                 Tab<ComboBox>(r, "m_RingerToneCbo").SelectedIndex = 3;
+                Tab<ComboBox>(r, "m_RingerVolumeCbo").SelectedIndex = 5;
                 TabCall(r, "m_ApplyBtn_Click");
                 Assert.Contains("<m_RingerToneCbo>3</m_RingerToneCbo>", File.ReadAllText(ConstVariable.GetSettingPath()));
-                Assert.True(ProgramRun.WaitFor(() => File.ReadLines(r.StubFile("usb.out"))
-                    .Any(l => l.StartsWith("01-00-01-02-" + ((int)MESSAGE_ID.PC_SETTINGS_REQ).ToString("X2")) && l.Split('-')[12] == "03")));
-                speakers.SelectedIndex = 1;
+                r.Base(MESSAGE_ID.PC_BASE_STATUS_CFM, (byte)BASE_STATUS.BS_IDLE, 1, (byte)MODE.PSTN, 0, 0, 3, 0, 2, 0, 0, 0, 1);
+                Assert.True(ProgramRun.WaitFor(() => File.ReadLines(r.StubFile("usb.out")).Count(l => l.StartsWith("01-00-01-02-"
+                    + ((int)MESSAGE_ID.PC_SETTINGS_REQ).ToString("X2")) && l.Split('-')[12] == "03" && l.Split('-')[13] == "05") == 2));
+                r.Base(MESSAGE_ID.PC_RING_IND, 0, (byte)RING_STATUS.RING_ON);
+                Assert.True(ProgramRun.WaitFor(() => File.Exists(r.StubFile("sound.out"))
+                    && File.ReadAllText(r.StubFile("sound.out")).Contains("Ringer.wav on Headphones (PC)")));
+                speakers.SelectedIndex = 0;
                 Tab<ComboBox>(r, "m_DialModeCbo").SelectedIndex = 1;
                 r.Call("m_softPhoneBtn_Click", null, EventArgs.Empty);
                 Assert.Equal(0, Tab<ComboBox>(r, "m_DialModeCbo").SelectedIndex);
-                Assert.Equal(devices[0], tab.PlayBackDeviceGuid);
+                Assert.Equal(devices[1], tab.PlayBackDeviceGuid);
             });
         }
     }
