@@ -77,7 +77,11 @@ namespace VelvoNix
 
         public void AddOutgoingLog(string phoneNumber, string contactName)
         {
-            AddLog(contactName, phoneNumber, PhoneLogMode.OUT);
+            // A live dial starts with no number; its digits are logged when it hangs up.
+            if (phoneNumber.Trim().Length > 0)
+            {
+                AddLog(contactName, phoneNumber, PhoneLogMode.OUT);
+            }
         }
 
         /// <summary>

@@ -216,6 +216,28 @@ public class LandlineJobTests
         }
     }
 
+    // Job 9: a call dialled with the number box empty is logged once, at hang-up, with the digits keyed in it.
+    [Fact]
+    public void DigitsKeyedAfterDiallingWithAnEmptyBoxAreLoggedOnceAtHangUp()
+    {
+        using (ProgramRun run = new ProgramRun(true))
+        {
+            run.Run(r =>
+            {
+                Idle(r, MODE.PSTN);
+                r.Call("m_dialBtn_Click", r.Field<Control>("m_dialBtn"), EventArgs.Empty);
+                Sends(r, MESSAGE_ID.PC_HS_OFFHOOK_REQ);
+                Connected(r, MODE.PSTN, CALL_STATUS.LINE_CONNECTED, CALL_STATUS.LINE_FREE);
+                Until(() => r.Field<StatusCollection>("m_statusCollection").m_isPSTNLineConnected);
+                r.Call("button31_Click", new Button { Tag = 7 }, EventArgs.Empty);
+                Sends(r, MESSAGE_ID.PC_DTMF_REQ);
+                Connected(r, MODE.PSTN, CALL_STATUS.LINE_FREE, CALL_STATUS.LINE_FREE);
+                Until(() => Log(r).Any(l => l.PhoneNumber == "7"));
+                Assert.Equal(PhoneLogMode.OUT, Assert.Single(Log(r)).Mode);
+            });
+        }
+    }
+
     // Job 9: a number picked from the phone book keeps its contact's name, however it is written there.
     [Fact]
     public void NumberPickedFromThePhoneBookIsDialledWithItsName()
