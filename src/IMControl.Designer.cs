@@ -29,7 +29,7 @@ namespace VelvoNix
             // IMControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.BackgroundImage = global::VelvoNix.Properties.Resources.New_IM_Tab;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;

@@ -74,6 +74,8 @@ public class SoftphoneJobTests
                 Assert.True(Asked(r, "skype", "answer 1"));
                 Assert.True(Shows(state, "On call with"));
                 Assert.False(r.Field<Timer>("m_ringTimer").Enabled);
+                Control skype = r.Field<Control>("m_skypeIMControl");
+                Assert.True(skype.ClientRectangle.Contains(skype.Controls.Find("button_CallFinish", false)[0].Bounds));
                 Click(r, "m_skypeIMControl", "button_CallControl_Click");
                 Assert.True(Shows(state, "On hold"));
                 Click(r, "m_skypeIMControl", "button_CallControl_Click");
