@@ -124,11 +124,11 @@ public class DataTests : IDisposable
             ((Button)card.Controls.Find("m_createBtn", true)[0]).PerformClick();
             Assert.Equal("5551234", card.Controls.Find("m_mobileTB", true)[0].Text);
             // The form shows whole, its Save button inside every panel that holds it.
-            Control save = card.Controls.Find("m_saveBtn", true)[0];
+            Button save = (Button)card.Controls.Find("m_saveBtn", true)[0];
             for (Control panel = save.Parent; panel != card; panel = panel.Parent)
                 Assert.True(panel.RectangleToScreen(panel.ClientRectangle).Contains(save.RectangleToScreen(save.ClientRectangle)));
             card.Controls.Find("m_nameTB", true)[0].Text = "Ann Lee";
-            ((Button)card.Controls.Find("m_saveBtn", true)[0]).PerformClick();
+            save.PerformClick();
 
             Assert.Equal(0, added);
             Assert.Single(MDBController.GetBookData().Rows.Cast<DataRow>());
