@@ -37,10 +37,11 @@ namespace BranoRo
                     }
                     break;
                 case 11:
-                    // Example: "10984447788" with area code "098" gives "4447788".
+                    // Example: "10984447788" with area code "098" gives "4447788"; with an empty
+                    // area code only the leading 1 is dropped.
                     if (homeAreaCode != null && phoneNumber.StartsWith("1" + homeAreaCode))
                     {
-                        phoneNumber = phoneNumber.Substring(4);
+                        phoneNumber = phoneNumber.Substring(1 + homeAreaCode.Length);
                     }
                     break;
             }

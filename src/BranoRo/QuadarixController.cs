@@ -57,15 +57,19 @@ namespace BranoRo
             // must hold at least 2 + size bytes, or Marshal.Copy throws.
             int size = Marshal.SizeOf(type);
             IntPtr structPtr = Marshal.AllocHGlobal(size);
-            // Copying starts at offset 2, so the struct is laid over the reassembled message from
-            // its third byte on. The first report's two leading bytes are kept in completeData and
-            // skipped here.
-            Marshal.Copy(data, 2, structPtr, size);
-            object obj = Marshal.PtrToStructure(structPtr, type);
-            // This frees the unmanaged buffer. If PtrToStructure throws, the buffer is not freed,
-            // because there is no finally block.
-            Marshal.FreeHGlobal(structPtr);
-            return obj;
+            try
+            {
+                // Copying starts at offset 2, so the struct is laid over the reassembled message
+                // from its third byte on. The first report's two leading bytes are kept in
+                // completeData and skipped here.
+                Marshal.Copy(data, 2, structPtr, size);
+                return Marshal.PtrToStructure(structPtr, type);
+            }
+            finally
+            {
+                // The unmanaged buffer is freed even when the copy or the conversion throws.
+                Marshal.FreeHGlobal(structPtr);
+            }
         }
 
         // The reverse of ArryToStruct, for the ToBytes of each message that is sent.
@@ -138,9 +142,9 @@ namespace BranoRo
                 }
                 else
                 {
-                    // Later fragments lose only their leading flag byte before they are joined on.
-                    data = new byte[args.data.Length - 1];
-                    Array.Copy(args.data, 1, data, 0, data.Length);
+                    // Later fragments lose their flag and counter bytes before they are joined on.
+                    data = new byte[args.data.Length - 2];
+                    Array.Copy(args.data, 2, data, 0, data.Length);
                 }
 
                 m_fragmentList.Add(data);
@@ -440,7 +444,7 @@ namespace BranoRo
         {
             List<byte[]> list = new List<byte[]>();
             // SpecifiedDevice must be non-null here. SendOutputData checks this before calling.
-            if (originalData.Length > m_usbHidePort.SpecifiedDevice.OutputReportLength)
+            if (originalData.Length > m_usbHidePort.SpecifiedDevice.OutputReportLength - 2)
             {
                 int offset = 0;
                 byte fragId = 0;

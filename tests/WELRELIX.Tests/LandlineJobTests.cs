@@ -195,6 +195,11 @@ public class LandlineJobTests
                 Idle(r, MODE.PSTN);
                 ComboBox box = r.Field<ComboBox>("m_recentCB");
                 r.Call("m_SearchTB_Enter", box, EventArgs.Empty);
+                // With no home area code set, formatting drops only the leading 1.
+                box.Text = "1-555-123-4567";
+                r.Call("m_formatNumberBtn_Click", null, EventArgs.Empty);
+                Assert.Equal("5551234567", box.Text);
+                box.Text = string.Empty;
                 Button key = new Button { Tag = 5 };
                 r.Call("button31_Click", key, EventArgs.Empty);
                 r.Call("m_holdBtn_Click", r.Field<Button>("m_holdBtn"), EventArgs.Empty);

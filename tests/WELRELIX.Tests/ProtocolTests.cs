@@ -130,7 +130,7 @@ namespace WELRELIX.Tests
             byte[] callerId = new byte[] { 2, 1, 0x1D, 0, 70, 0 }.Concat(Ascii("Ann Lee", 32)).Concat(Ascii("0123456789012345678901234567", 32)).ToArray();
             Feed(Report(1, 0, 2, 1, 0x15, 0, 7, 0, (byte)MODE.USB_PSTN),
                 Report(new byte[] { 2, 0 }.Concat(callerId.Take(62)).ToArray()),
-                Report(new byte[] { 1 }.Concat(callerId.Skip(62)).ToArray()));
+                Report(new byte[] { 1, 1 }.Concat(callerId.Skip(62)).ToArray()));
 
             KeyValuePair<UInt16, byte[]>[] messages = Received(2);
             Assert.Equal(2, messages.Length);
