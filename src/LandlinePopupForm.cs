@@ -180,9 +180,9 @@ namespace VelvoNix
         {
             m_autoCloseTimer.Enabled = false;
             Hide();
-            // Closing is cancelled and the form is only hidden, so this instance and its delegates
-            // are reused.
-            e.Cancel = true;
+            // A close by the user is cancelled and the form is only hidden, so this instance and
+            // its delegates are reused; the application's exit or a shutdown still closes it.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
         private void m_AnswerBtn_Click(object sender, EventArgs e)

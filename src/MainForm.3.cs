@@ -713,9 +713,12 @@ namespace VelvoNix
                     m_phoneNumber.Text = cNum;
 
                     // If the record already has a number, a previous caller's data is still
-                    // pending. That caller is logged as missed before being overwritten.
-                    // m_incomingObj is assumed non-null here because a RING_ON is expected to have
-                    // created it.
+                    // pending. That caller is logged as missed before being overwritten. Caller ID
+                    // that comes before the ring, or after the record was cleared, creates it.
+                    if (m_incomingObj == null)
+                    {
+                        m_incomingObj = new IncomingObj();
+                    }
                     if (!string.IsNullOrEmpty(m_incomingObj.CallNumber))
                     {
                         m_historyLogView.AddIncomingLog(m_incomingObj.CallerName, m_incomingObj.CallNumber,

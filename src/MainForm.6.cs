@@ -259,8 +259,7 @@ namespace VelvoNix
 
         private UInt16 GetFirmwareSize()
         {
-            // The length is cast to 16 bits, so a file of 65536 bytes or more has its high bits
-            // dropped from the size sent to the base and from the progress-bar count.
+            // The base takes the size in 16 bits; button32_Click refuses a larger file.
             return (UInt16)m_firwareStream.Length;
         }
 
@@ -441,6 +440,12 @@ namespace VelvoNix
                 // Centres the resized form in the working area of the primary screen.
                 this.Left = (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2;
                 this.Top = (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2;
+                // A size the base cannot be told fails at once, before anything is sent.
+                if (m_firwareStream.Length > UInt16.MaxValue)
+                {
+                    UpgradeFailure();
+                    return;
+                }
                 UInt16 firmwareSize = GetFirmwareSize();
                 // Counts blocks the same way GetFirmwareBlocks does, rounding up; e.g. 1000 bytes
                 // gives 18 full blocks plus 1 tail, 19 steps, and the bar maximum is 19 + 10 + 10

@@ -935,9 +935,9 @@ namespace VelvoNix
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only quits after the quit menu item or the upgrade path set m_allowQuit. Any
-            // other close hides the window to the tray.
-            if (m_allowQuit)
+            // A close by the user only quits after the quit menu item or the upgrade path set
+            // m_allowQuit; any other hides the window to the tray. A shutdown or logoff quits.
+            if (m_allowQuit || e.CloseReason != CloseReason.UserClosing)
             {
                 e.Cancel = false;
                 m_skypeIMControl.RestoreRingToneStatus();

@@ -622,8 +622,9 @@ namespace VelvoNix
                         }                            
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }                
             }
         }

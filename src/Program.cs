@@ -136,8 +136,8 @@ namespace VelvoNix
                 }
                 #endregion
             }
-            // These deploys ignore the result, so a failed write only leaves a partial file if one
-            // was created, and File.Exists will then skip it on later starts.
+            // These deploys ignore the result; a failed write leaves no partial file, so a later
+            // start deploys it again.
             DeployFile(BranoRo.ConstVariable.GetTTSExeFilePath(), Properties.Resources.tts);
             DeployFile(BranoRo.ConstVariable.Get_sfsAllTTS(), Properties.Resources.sfsAllTTS);
             DeployFile(BranoRo.ConstVariable.Get_tts_en_us_cid_adela(), Properties.Resources.tts_en_us_cid_adela_v1_0);
@@ -189,6 +189,9 @@ namespace VelvoNix
             }
             catch
             {
+                // A partial file would pass the File.Exists check on every later start.
+                if (File.Exists(fullFilePath))
+                    File.Delete(fullFilePath);
                 return false;
             }
             return true;

@@ -111,6 +111,7 @@ public class AppJobTests
                 Assert.True(r.Form.Visible);
                 r.Form.Close();
                 Assert.False(r.Form.Visible);
+                Assert.False(ProgramRun.CloseCancelled(r.Form, CloseReason.WindowsShutDown));
                 r.Call("m_notifyIcon_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.True(r.Form.Visible);
                 r.Form.Hide();
@@ -217,11 +218,18 @@ public class AppJobTests
         {
             string firmware = run.StubFile("patch.bin");
             string log = run.StubFile("log.txt");
-            File.WriteAllBytes(firmware, new byte[60]);
+            File.WriteAllBytes(firmware, new byte[65536]);
             run.Run(r =>
             {
                 Assert.True(r.Field<Button>("button44").Visible);
                 r.Call("button44_Click", null, EventArgs.Empty);
+                // A size the base's 16-bit field cannot hold fails before anything is sent.
+                Answer(r.Field<FileDialog>("openFileDialog1"), firmware);
+                r.Call("button32_Click", null, EventArgs.Empty);
+                Assert.Equal("Firmware upgrade unsucessful", r.Field<Label>("m_firmwareUpgradeLabel").Text);
+                Assert.DoesNotContain(MESSAGE_ID.PC_PATCH_REQ, r.Sent());
+                r.Call("m_firmwareUpdateOk_Click", null, EventArgs.Empty);
+                File.WriteAllBytes(firmware, new byte[60]);
                 Answer(r.Field<FileDialog>("openFileDialog1"), firmware);
                 r.Call("button32_Click", null, EventArgs.Empty);
                 Assert.True(ProgramRun.WaitFor(() => r.Sent().Contains(MESSAGE_ID.PC_PATCH_REQ)));
@@ -258,9 +266,13 @@ public class AppJobTests
         typeof(SettingTab).GetMethod(handler, Private).Invoke(run.Field<SettingTab>("m_settingTab"), new[] { sender, EventArgs.Empty });
     }
 
-    /// <summary>Fills in and accepts the next showing of a Mono file dialog.</summary>
+    /// <summary>
+    /// Fills in and accepts the next showing of a Mono file dialog, opened on the file's own folder:
+    /// Open can hang while the dialog still lists a large folder.
+    /// </summary>
     private static void Answer(FileDialog dialog, string path)
     {
+        dialog.InitialDirectory = Path.GetDirectoryName(path);
         EventHandler idle = null;
         idle = (sender, e) =>
         {

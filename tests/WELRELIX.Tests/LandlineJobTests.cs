@@ -136,6 +136,17 @@ public class LandlineJobTests
                 PhoneLogData missed = Assert.Single(Log(r));
                 Assert.Equal(PhoneLogMode.MISSED, missed.Mode);
                 Assert.Equal("Ann Lee", missed.CallerName);
+
+                // Caller ID that comes before the ring is kept for the missed call.
+                r.Base(MESSAGE_ID.PC_CALLER_ID_IND, Caller("BOB RAY", "5559876"));
+                r.Base(MESSAGE_ID.PC_RING_IND, 0, (byte)RING_STATUS.RING_ON);
+                Until(() => popup.Visible);
+                r.Base(MESSAGE_ID.PC_RING_IND, 0, (byte)RING_STATUS.RING_EXPIRE);
+                Until(() => Text(r, "m_badgePic") == "2");
+                Assert.Contains(Log(r), l => l.CallerName == "BOB RAY" && l.PhoneNumber == "5559876");
+                // The user's close only hides the popup; a shutdown closes it.
+                Assert.True(ProgramRun.CloseCancelled(popup, CloseReason.UserClosing));
+                Assert.False(ProgramRun.CloseCancelled(popup, CloseReason.WindowsShutDown));
             });
         }
     }

@@ -76,6 +76,14 @@ internal sealed class ProgramRun : IDisposable
         return condition();
     }
 
+    /// <summary>Raises the form's FormClosing for the reason and tells whether it was cancelled.</summary>
+    public static bool CloseCancelled(Form form, CloseReason reason)
+    {
+        FormClosingEventArgs closing = new FormClosingEventArgs(reason, false);
+        typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { closing });
+        return closing.Cancel;
+    }
+
     public object Call(string method, params object[] args)
     {
         return typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)

@@ -171,6 +171,9 @@ public class VoiceJobTests
                 r.Base(MESSAGE_ID.PC_VOICE_RECOG_SESSION_STOP_REQ, 1);
                 Assert.True(Sent(r, MESSAGE_ID.PC_HS_OFFHOOK_REQ));
                 Assert.Equal("5550001", r.Field<ComboBox>("m_recentCB").Text);
+                // The user's close only hides the popup; a shutdown closes it.
+                Assert.True(ProgramRun.CloseCancelled(popup, CloseReason.UserClosing));
+                Assert.False(ProgramRun.CloseCancelled(popup, CloseReason.WindowsShutDown));
             });
         }
     }
