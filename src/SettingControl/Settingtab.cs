@@ -391,6 +391,11 @@ namespace VelvoNix.SettingControl
                 defaultModeIndex = m_DefaultModeCbo.SelectedIndex;
                
             }
+            else
+            {
+                // Apply adds each setting under this root.
+                m_doc.AppendChild(m_doc.CreateElement("Content"));
+            }
         }
 
         private void ResetFromXml()
@@ -765,7 +770,7 @@ namespace VelvoNix.SettingControl
             this.m_BatteryAlertCbo.SelectedIndex = 0;
             this.m_MutedAlertCbo.SelectedIndex = 0;
             this.m_RingerToneCbo.SelectedIndex = 0;
-            this.m_RingerVolumeCbo.SelectedIndex = 4;
+            this.m_RingerVolumeCbo.SelectedIndex = 1;
             this.m_RingerPlayedCbo.SelectedIndex = 1;
             this.m_allowAnswerByVR.SelectedIndex = 0;
             this.m_DialModeCbo.SelectedIndex = 0;
@@ -936,6 +941,7 @@ namespace VelvoNix.SettingControl
                 else
                 {
                     DownloadFile(ConstVariable.UpdateLink, resourcesPath);
+                    doc.Load(resourcesPath);
                 }
             }
             catch (Exception)
@@ -1208,7 +1214,10 @@ namespace VelvoNix.SettingControl
                     long ConLength = 0x1E04650; ;
                     try
                     {
-                        ConLength = request.GetResponse().ContentLength;
+                        // Without a length header it is -1, and the default above stands.
+                        long length = request.GetResponse().ContentLength;
+                        if (length >= 0)
+                            ConLength = length;
                     }
                     catch
                     {
