@@ -219,6 +219,7 @@ namespace VelvoNix
             if (r != null)
             {
                 string SkypePath = r.GetValue("SkypePath") as string;
+                r.Close();
                 if (!string.IsNullOrEmpty(SkypePath))
                 {
                     skypePath = SkypePath;
@@ -231,6 +232,7 @@ namespace VelvoNix
                 if (r != null)
                 {
                     string str2 = r.GetValue("SkypePath") as string;
+                    r.Close();
                     if (!string.IsNullOrEmpty(str2))
                     {
                         skypePath = str2;
@@ -252,6 +254,7 @@ namespace VelvoNix
             if (r != null)
             {
                 string lyncProcessName = r.GetValue("ProcessName") as string;
+                r.Close();
                 if (!string.IsNullOrEmpty(lyncProcessName))
                 {
                     flag = true;
@@ -263,6 +266,7 @@ namespace VelvoNix
                 if (r != null)
                 {
                     string lyncProcessName = r.GetValue("ProcessName") as string;
+                    r.Close();
                     if (!string.IsNullOrEmpty(lyncProcessName))
                     {
                         flag = true;

@@ -322,6 +322,7 @@ namespace VelvoNix.ImControl
 
         private void ConversationManager_ConversationRemoved(object sender, ConversationManagerEventArgs data)
         {
+            remoteHoldConversationList.Remove(data.Conversation);
             if (OnCallEnded != null)
             {
                 // Tag carries the contact name to OnCallEnded handlers. It must be set before
@@ -779,6 +780,8 @@ namespace VelvoNix.ImControl
                         ((Modality)(AVModality)data[0]).EndConnect(ar);
                     if (data[1].ToString() == "FORWARD")
                         ((Modality)(AVModality)data[0]).EndForward(ar);
+                    if (data[1].ToString() == "DISCONNECT")
+                        ((Modality)(AVModality)data[0]).EndDisconnect(ar);
                 }
             }
             catch (Exception)
@@ -832,8 +835,8 @@ namespace VelvoNix.ImControl
 
             int i = GetCallIndex(m_CurrentConversation, callList);
             // Moving back from the first call wraps round to the last call. Example: with 3 calls,
-            // index 0 goes to index 2.
-            if (i == 0)
+            // index 0 goes to index 2. A current call not in the list (index -1) goes there too.
+            if (i <= 0)
             {
                 m_CurrentConversation = callList[callList.Count - 1];
             }

@@ -73,6 +73,10 @@ namespace Microsoft.Lync.Model.Conversation
         {
         }
 
+        public void EndDisconnect(IAsyncResult asyncResult)
+        {
+        }
+
         internal void SetState(ModalityState state)
         {
             ModalityState oldState = m_state;
