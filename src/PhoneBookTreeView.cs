@@ -154,9 +154,13 @@ namespace VelvoNix
                     {
                         var node = this.treeView_PhoneBook.SelectedNode;
                         var reslut = MDBController.DeleteBookData(node.Tag.ToString());
-                        foreach (TreeNode item in node.Nodes)
+                        // Listeners hear of the removed numbers only once the contact is gone.
+                        if (reslut)
                         {
-                            this.m_OnUpdatePhoneBookEntry("[*~!@#$$%%^&*()*]", item.Text);
+                            foreach (TreeNode item in node.Nodes)
+                            {
+                                this.m_OnUpdatePhoneBookEntry("[*~!@#$$%%^&*()*]", item.Text);
+                            }
                         }
                         if (reslut)
                         {
@@ -224,7 +228,7 @@ namespace VelvoNix
                     this.m_PhoneBookPanel.ShowMessagePanel(PanelState.MessagePanelNoneButton, Resources.MsgPhoneBookEmpty.Replace("\\n", "\n"));
                     if (this.m_OnPanelHided != null)
                         this.m_OnPanelHided();
-
+                    return;
                 }
                 else
                 {
@@ -934,9 +938,11 @@ namespace VelvoNix
                                     && (phoneNode.Text.Length >= 7 && phoneNumber.Length >= 3))      //avoid short number match
                                 )
                             {
-                                if (phoneNode.Text.Length < currMatchMaxNumberLength)
+                                // An exact match ranks before any suffix match.
+                                int rank = phoneNode.Text.Equals(phoneNumber, StringComparison.InvariantCultureIgnoreCase) ? 0 : phoneNode.Text.Length;
+                                if (rank < currMatchMaxNumberLength)
                                 {
-                                    currMatchMaxNumberLength = phoneNode.Text.Length;
+                                    currMatchMaxNumberLength = rank;
                                     result = userNode.Text;
                                 }
 
@@ -970,9 +976,11 @@ namespace VelvoNix
                                     && (phoneNode.Text.Length >= 7 && phoneNumber.Length >= 3))      //avoid short number match
                                 )
                             {
-                                if (phoneNode.Text.Length < currMatchMaxNumberLength)
+                                // An exact match ranks before any suffix match.
+                                int rank = phoneNode.Text.Equals(phoneNumber, StringComparison.InvariantCultureIgnoreCase) ? 0 : phoneNode.Text.Length;
+                                if (rank < currMatchMaxNumberLength)
                                 {
-                                    currMatchMaxNumberLength = phoneNode.Text.Length;
+                                    currMatchMaxNumberLength = rank;
                                     name = userNode.Text;
                                     realNumber = phoneNode.Text;
                                 }
@@ -1067,9 +1075,11 @@ namespace VelvoNix
                                         && (phoneNode.Text.Length >= 7 && phoneNumber.Length >= 3))      //avoid short number match
                                     )
                                 {
-                                    if (phoneNode.Text.Length < currMatchMaxNumberLength)
+                                    // An exact match ranks before any suffix match.
+                                    int rank = phoneNode.Text.Equals(phoneNumber, StringComparison.InvariantCultureIgnoreCase) ? 0 : phoneNode.Text.Length;
+                                    if (rank < currMatchMaxNumberLength)
                                     {
-                                        currMatchMaxNumberLength = phoneNode.Text.Length;
+                                        currMatchMaxNumberLength = rank;
                                         result = WorkToOfficeString(phoneNode.Name);
                                     }
 
@@ -1098,9 +1108,11 @@ namespace VelvoNix
                                     && (phoneNode.Text.Length >= 7 && phoneNumber.Length >= 3))      //avoid short number match
                                 )
                             {
-                                if (phoneNode.Text.Length < currMatchMaxNumberLength)
+                                // An exact match ranks before any suffix match.
+                                int rank = phoneNode.Text.Equals(phoneNumber, StringComparison.InvariantCultureIgnoreCase) ? 0 : phoneNode.Text.Length;
+                                if (rank < currMatchMaxNumberLength)
                                 {
-                                    currMatchMaxNumberLength = phoneNode.Text.Length;
+                                    currMatchMaxNumberLength = rank;
                                     result = WorkToOfficeString(phoneNode.Name);
                                 }
 
