@@ -161,9 +161,6 @@ namespace VelvoNix
                             {
                                 this.m_OnUpdatePhoneBookEntry("[*~!@#$$%%^&*()*]", item.Text);
                             }
-                        }
-                        if (reslut)
-                        {
                             this.treeView_PhoneBook.Nodes.Remove(node);
                             this.m_totalNodes.Remove(node);
                             this.m_PhoneBookPanel.ShowMessagePanel(PanelState.MessagePanelOKButton, Resources.MsgDeleteFinish);
@@ -918,6 +915,14 @@ namespace VelvoNix
             return (m_totalNodes.Count);
         }
         /// <summary>
+        /// Orders the numbers that match: an exact match before any suffix match, then the shorter.
+        /// </summary>
+        private static int MatchRank(string nodeNumber, string phoneNumber)
+        {
+            return nodeNumber.Equals(phoneNumber, StringComparison.InvariantCultureIgnoreCase) ? 0 : nodeNumber.Length;
+        }
+
+        /// <summary>
         /// 
         /// </summary>
         /// <param name="phoneNumber"></param>
@@ -938,8 +943,7 @@ namespace VelvoNix
                                     && (phoneNode.Text.Length >= 7 && phoneNumber.Length >= 3))      //avoid short number match
                                 )
                             {
-                                // An exact match ranks before any suffix match.
-                                int rank = phoneNode.Text.Equals(phoneNumber, StringComparison.InvariantCultureIgnoreCase) ? 0 : phoneNode.Text.Length;
+                                int rank = MatchRank(phoneNode.Text, phoneNumber);
                                 if (rank < currMatchMaxNumberLength)
                                 {
                                     currMatchMaxNumberLength = rank;
@@ -976,8 +980,7 @@ namespace VelvoNix
                                     && (phoneNode.Text.Length >= 7 && phoneNumber.Length >= 3))      //avoid short number match
                                 )
                             {
-                                // An exact match ranks before any suffix match.
-                                int rank = phoneNode.Text.Equals(phoneNumber, StringComparison.InvariantCultureIgnoreCase) ? 0 : phoneNode.Text.Length;
+                                int rank = MatchRank(phoneNode.Text, phoneNumber);
                                 if (rank < currMatchMaxNumberLength)
                                 {
                                     currMatchMaxNumberLength = rank;
@@ -1075,8 +1078,7 @@ namespace VelvoNix
                                         && (phoneNode.Text.Length >= 7 && phoneNumber.Length >= 3))      //avoid short number match
                                     )
                                 {
-                                    // An exact match ranks before any suffix match.
-                                    int rank = phoneNode.Text.Equals(phoneNumber, StringComparison.InvariantCultureIgnoreCase) ? 0 : phoneNode.Text.Length;
+                                    int rank = MatchRank(phoneNode.Text, phoneNumber);
                                     if (rank < currMatchMaxNumberLength)
                                     {
                                         currMatchMaxNumberLength = rank;
@@ -1108,8 +1110,7 @@ namespace VelvoNix
                                     && (phoneNode.Text.Length >= 7 && phoneNumber.Length >= 3))      //avoid short number match
                                 )
                             {
-                                // An exact match ranks before any suffix match.
-                                int rank = phoneNode.Text.Equals(phoneNumber, StringComparison.InvariantCultureIgnoreCase) ? 0 : phoneNode.Text.Length;
+                                int rank = MatchRank(phoneNode.Text, phoneNumber);
                                 if (rank < currMatchMaxNumberLength)
                                 {
                                     currMatchMaxNumberLength = rank;

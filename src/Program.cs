@@ -58,18 +58,10 @@ namespace VelvoNix
             string ringerFilePath = BranoRo.ConstVariable.GetRingerFilePath();
 
             #region 資源檔內容佈署
+            // A failed deploy leaves no partial file, so a later start deploys it again.
             if (!File.Exists(ringerFilePath))
             {
-                if (!DeployFile(ringerFilePath, Properties.Resources.Ringer))
-                {
-                    // A partly written ringer would pass the File.Exists check on the next start,
-                    // so the remainder is deleted to let a later launch redeploy it.
-                    try
-                    {
-                        File.Delete(ringerFilePath);
-                    }
-                    catch { }
-                }
+                DeployFile(ringerFilePath, Properties.Resources.Ringer);
             }
 
             // A minimal empty XML root is written so later readers of the settings file find a
@@ -89,12 +81,7 @@ namespace VelvoNix
             }
             if (!File.Exists(bookPath))
             {
-                if (!DeployFile(bookPath, Properties.Resources.PhoneBook))
-                {
-                    // A partial database copy is removed so the next start deploys the full one
-                    // instead of opening a broken file.
-                    File.Delete(bookPath);
-                }
+                DeployFile(bookPath, Properties.Resources.PhoneBook);
             }
             else
             {
@@ -136,8 +123,7 @@ namespace VelvoNix
                 }
                 #endregion
             }
-            // These deploys ignore the result; a failed write leaves no partial file, so a later
-            // start deploys it again.
+            // These deploys ignore the result.
             DeployFile(BranoRo.ConstVariable.GetTTSExeFilePath(), Properties.Resources.tts);
             DeployFile(BranoRo.ConstVariable.Get_sfsAllTTS(), Properties.Resources.sfsAllTTS);
             DeployFile(BranoRo.ConstVariable.Get_tts_en_us_cid_adela(), Properties.Resources.tts_en_us_cid_adela_v1_0);

@@ -138,9 +138,9 @@ namespace VelvoNix
 
         private void VRMessageForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // A close by the user is cancelled and the form only hidden, so the same instance and its
-            // event subscribers survive to be shown again; the application's exit or a shutdown
-            // still closes it.
+            // A close by the user is cancelled and the form only hidden, so the same instance and
+            // its event subscribers survive to be shown again; the application's exit or a
+            // shutdown still closes it.
             e.Cancel = e.CloseReason == CloseReason.UserClosing;
             this.Hide();
         }  
