@@ -600,7 +600,16 @@ namespace VelvoNix
 
         private void PopupFormMute()
         {
-            m_holdBtn_Click(m_holdBtn, EventArgs.Empty);
+            // While a call rings this mutes the ringer, as the hold button does then; on a waiting
+            // call's popup it mutes the microphone instead of holding the call.
+            if (m_statusCollection.m_hasIncomingCall)
+            {
+                m_holdBtn_Click(m_holdBtn, EventArgs.Empty);
+            }
+            else if (m_micBtn.Tag.ToString().Equals("0"))
+            {
+                m_micBtn_Click(m_micBtn, EventArgs.Empty);
+            }
         }
 
         private void PopupFormSecondCallTimeOut()

@@ -184,6 +184,14 @@ public class LandlineJobTests
                 Sends(r, MESSAGE_ID.PC_HS_OFFHOOK_REQ);
                 Assert.Equal(Res.PSTN_HOLD_BTN, hold.Text);
 
+                // The popup's mute on a waiting call mutes the microphone and leaves the call up.
+                r.Base(MESSAGE_ID.PC_CALL_WAITING_IND, Caller("BOB RAY", "5559876"));
+                Until(() => Member<Label>(popup, "m_userNameLabel").Text == "BOB RAY");
+                typeof(LandlinePopupForm).GetMethod("m_muteBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(popup, new object[] { null, EventArgs.Empty });
+                Sends(r, MESSAGE_ID.PC_HS_MUTE_REQ);
+                Assert.Equal(Res.PSTN_HOLD_BTN, hold.Text);
+
                 r.Call("m_flashBtn_Click", r.Field<Control>("m_flashBtn"), EventArgs.Empty);
                 r.Call("m_micBtn_Click", r.Field<Control>("m_micBtn"), EventArgs.Empty);
                 r.Call("m_speakerBtn_Click", r.Field<Control>("m_speakerBtn"), EventArgs.Empty);
