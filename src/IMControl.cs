@@ -95,7 +95,7 @@ namespace VelvoNix
         {
             return 0;
         }
-        public virtual int GetCallOuttingSum()
+        public virtual int GetCallOutgoingSum()
         {
             return 0;
         }
@@ -133,7 +133,7 @@ namespace VelvoNix
         /// <summary>
         /// false means no call was answered.
         /// </summary>
-        public virtual bool Answer_Call_IF_Existance()
+        public virtual bool Answer_Call_IF_Existence()
         {
             return false;
         }
@@ -205,8 +205,8 @@ namespace VelvoNix
         }
         public bool IsSkypeInstalled()
         {
-            string str = string.Empty;
-            return IsSkypeInstalled(ref str);
+            string skypePath = string.Empty;
+            return IsSkypeInstalled(ref skypePath);
         }
         /// <summary>
         /// skypePath is left unchanged when false is returned. The native registry key is read
@@ -214,7 +214,7 @@ namespace VelvoNix
         /// </summary>
         public bool IsSkypeInstalled(ref string skypePath)
         {
-            Boolean flag = false;
+            Boolean isInstalled = false;
             Microsoft.Win32.RegistryKey r = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Skype\\Phone");
             if (r != null)
             {
@@ -223,25 +223,25 @@ namespace VelvoNix
                 if (!string.IsNullOrEmpty(SkypePath))
                 {
                     skypePath = SkypePath;
-                    flag = true;
+                    isInstalled = true;
                 }
             }
-            if (!flag)
+            if (!isInstalled)
             {
                 r = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\Skype\\Phone");
                 if (r != null)
                 {
-                    string str2 = r.GetValue("SkypePath") as string;
+                    string SkypePath = r.GetValue("SkypePath") as string;
                     r.Close();
-                    if (!string.IsNullOrEmpty(str2))
+                    if (!string.IsNullOrEmpty(SkypePath))
                     {
-                        skypePath = str2;
-                        flag = true;
+                        skypePath = SkypePath;
+                        isInstalled = true;
                     }
                 }
             }
             
-            return flag;
+            return isInstalled;
         }
         /// <summary>
         /// Uses the same two-key lookup as IsSkypeInstalled. Only a non-empty ProcessName value
@@ -249,7 +249,7 @@ namespace VelvoNix
         /// </summary>
         public bool IsLyncInstalled()
         {
-            Boolean flag = false;
+            Boolean isInstalled = false;
             Microsoft.Win32.RegistryKey r = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\IM Providers\\Communicator");
             if (r != null)
             {
@@ -257,10 +257,10 @@ namespace VelvoNix
                 r.Close();
                 if (!string.IsNullOrEmpty(lyncProcessName))
                 {
-                    flag = true;
+                    isInstalled = true;
                 }
             }
-            if (!flag)
+            if (!isInstalled)
             {
                 r = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\IM Providers\\Communicator");
                 if (r != null)
@@ -269,12 +269,12 @@ namespace VelvoNix
                     r.Close();
                     if (!string.IsNullOrEmpty(lyncProcessName))
                     {
-                        flag = true;
+                        isInstalled = true;
                     }
                 }
             }
 
-            return flag;
+            return isInstalled;
         }
 
 

@@ -85,7 +85,7 @@ namespace VelvoNix
             {
                 if (control is MainForm)
                 {
-                    (control as MainForm).GlobalMethodOfUpdaateContact(ContactNode,this.m_treeNode);
+                    (control as MainForm).GlobalMethodOfUpdateContact(ContactNode,this.m_treeNode);
                     break;
                 }
             }

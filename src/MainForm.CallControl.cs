@@ -164,7 +164,7 @@ namespace VelvoNix
                     || m_PSTN_IMControl.CallNumber.Equals(Properties.Resources.PhoneNodeWork, StringComparison.InvariantCultureIgnoreCase))
                 {
                     diffMessage = Properties.Resources.CALL_ENDED
-                           + "\n" + m_PSTN_IMControl.CallNamer.Replace(Properties.Resources.IncomingCall, string.Empty).Replace(Properties.Resources.CallingNumber, string.Empty).Trim()
+                           + "\n" + m_PSTN_IMControl.CallerName.Replace(Properties.Resources.IncomingCall, string.Empty).Replace(Properties.Resources.CallingNumber, string.Empty).Trim()
                            + "\n" + m_PSTN_IMControl.CallNumber;
                 }
                 else
@@ -175,7 +175,7 @@ namespace VelvoNix
                     secondLine = secondLine.Length > 18 ? secondLine.Substring(secondLine.Length - 18) : secondLine;
 
                     diffMessage = Properties.Resources.CALL_ENDED
-                        + "\n" + m_PSTN_IMControl.CallNamer.Replace(Properties.Resources.IncomingCall, string.Empty).Replace(Properties.Resources.CallingNumber, string.Empty).Trim()
+                        + "\n" + m_PSTN_IMControl.CallerName.Replace(Properties.Resources.IncomingCall, string.Empty).Replace(Properties.Resources.CallingNumber, string.Empty).Trim()
                         + "\n" + secondLine;
                 }
                 m_statusCollection.m_wholeDuration = 0;
@@ -244,11 +244,11 @@ namespace VelvoNix
                     m_landlineLcdBoard.Text = string.Empty;
                 }
                 {
-                    m_PSTN_IMControl.CallNamer = m_personName.Text;
+                    m_PSTN_IMControl.CallerName = m_personName.Text;
                     m_PSTN_IMControl.CallNumber = m_phoneNumber.Text;
                     // Lifter mode always shows the generic on-call text, and so does a call with
                     // neither name nor number.
-                    if (string.IsNullOrEmpty(m_PSTN_IMControl.CallNamer) && string.IsNullOrEmpty(m_PSTN_IMControl.CallNumber) || m_statusCollection.m_baseStatus.mode == MODE.LIFTER)
+                    if (string.IsNullOrEmpty(m_PSTN_IMControl.CallerName) && string.IsNullOrEmpty(m_PSTN_IMControl.CallNumber) || m_statusCollection.m_baseStatus.mode == MODE.LIFTER)
                     {
                         m_PSTN_IMControl.ShowMessage(Properties.Resources.SoftPhoneOnCall);
                     }
@@ -415,14 +415,14 @@ namespace VelvoNix
                     object obj = m_statusCollection.m_IncomingOrderList[0];
                     if (obj == m_skypeIMControl)
                     {
-                        if (m_skypeIMControl.Answer_Call_IF_Existance())
+                        if (m_skypeIMControl.Answer_Call_IF_Existence())
                         {
                             break;
                         }
                     }
                     else if (obj == m_lyncIMControl)
                     {
-                        if (m_lyncIMControl.Answer_Call_IF_Existance())
+                        if (m_lyncIMControl.Answer_Call_IF_Existence())
                         {
                             break;
                         }
@@ -723,9 +723,9 @@ namespace VelvoNix
                         + "\n" + callerName
                         + "\n" + (secondLine.Length > 18 ? secondLine.Substring(secondLine.Length - 18) : secondLine);
 
-                    m_PSTN_IMControl.CallNamer = m_personName.Text;
+                    m_PSTN_IMControl.CallerName = m_personName.Text;
                     m_PSTN_IMControl.CallNumber = m_phoneNumber.Text;
-                    if (string.IsNullOrEmpty(m_PSTN_IMControl.CallNamer) && string.IsNullOrEmpty(m_PSTN_IMControl.CallNumber))
+                    if (string.IsNullOrEmpty(m_PSTN_IMControl.CallerName) && string.IsNullOrEmpty(m_PSTN_IMControl.CallNumber))
                     {
                         m_PSTN_IMControl.ShowMessage(Properties.Resources.SoftPhoneOnCall);
                     }
@@ -810,7 +810,7 @@ namespace VelvoNix
             }
 
             // The landline caller details are cleared because the flash leaves the current party.
-            m_PSTN_IMControl.CallNamer = string.Empty;
+            m_PSTN_IMControl.CallerName = string.Empty;
             m_PSTN_IMControl.CallNumber = string.Empty;
             m_statusCollection.m_hasCallWaiting = false;
             m_controller.SEND_PC_FLASH_REQ();

@@ -127,7 +127,7 @@ namespace VelvoNix
             m_ringerMuted = new System.Windows.Forms.PictureBox();
             m_firmwarePanel = new System.Windows.Forms.Panel();
             m_firmwareUpdateOk = new ButtonCtrl.VButton();
-            m_frmUpgradeProcessBar = new System.Windows.Forms.ProgressBar();
+            m_frmUpgradeProgressBar = new System.Windows.Forms.ProgressBar();
             m_firmwareUpgradeLabel = new System.Windows.Forms.Label();
             saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             listBox1 = new System.Windows.Forms.ListBox();
@@ -1379,7 +1379,7 @@ namespace VelvoNix
             m_PSTN_IMControl.BackColor = System.Drawing.Color.White;
             m_PSTN_IMControl.BackgroundImage = (System.Drawing.Image)cResources.GetObject("m_PSTN_IMControl.BackgroundImage");
             m_PSTN_IMControl.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            m_PSTN_IMControl.CallNamer = " ";
+            m_PSTN_IMControl.CallerName = " ";
             m_PSTN_IMControl.CallNumber = " ";
             m_PSTN_IMControl.CanVisualAlert = false;
             m_PSTN_IMControl.Cursor = System.Windows.Forms.Cursors.Default;
@@ -1524,7 +1524,7 @@ namespace VelvoNix
             m_settingTab.Name = "m_settingTab";
             m_settingTab.Size = new System.Drawing.Size(501, 403);
             m_settingTab.TabIndex = 0;
-            m_settingTab.OnCloseToUgrade += new System.EventHandler(this.m_settingTab_OnCloseToUgrade);
+            m_settingTab.OnCloseToUpgrade += new System.EventHandler(this.m_settingTab_OnCloseToUpgrade);
             m_settingTab.OnSettingsChanged += new System.EventHandler(this.m_settingTab_OnSettingsChanged);
             // 
             // m_phoneBookPanel
@@ -1878,7 +1878,7 @@ namespace VelvoNix
             // 
             m_firmwarePanel.BackColor = System.Drawing.Color.White;
             m_firmwarePanel.Controls.Add(m_firmwareUpdateOk);
-            m_firmwarePanel.Controls.Add(m_frmUpgradeProcessBar);
+            m_firmwarePanel.Controls.Add(m_frmUpgradeProgressBar);
             m_firmwarePanel.Controls.Add(m_firmwareUpgradeLabel);
             m_firmwarePanel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             m_firmwarePanel.Location = new System.Drawing.Point(691, 150);
@@ -1901,13 +1901,13 @@ namespace VelvoNix
             m_firmwareUpdateOk.Visible = false;
             m_firmwareUpdateOk.Click += new System.EventHandler(this.m_firmwareUpdateOk_Click);
             // 
-            // m_frmUpgradeProcessBar
+            // m_frmUpgradeProgressBar
             // 
-            m_frmUpgradeProcessBar.Location = new System.Drawing.Point(26, 44);
-            m_frmUpgradeProcessBar.Name = "m_frmUpgradeProcessBar";
-            m_frmUpgradeProcessBar.Size = new System.Drawing.Size(427, 23);
-            m_frmUpgradeProcessBar.Step = 1;
-            m_frmUpgradeProcessBar.TabIndex = 1;
+            m_frmUpgradeProgressBar.Location = new System.Drawing.Point(26, 44);
+            m_frmUpgradeProgressBar.Name = "m_frmUpgradeProgressBar";
+            m_frmUpgradeProgressBar.Size = new System.Drawing.Size(427, 23);
+            m_frmUpgradeProgressBar.Step = 1;
+            m_frmUpgradeProgressBar.TabIndex = 1;
             // 
             // m_firmwareUpgradeLabel
             // 

@@ -42,7 +42,7 @@ namespace VelvoNix
                 // fall through and run the switch a second time.
                 return;
             }
-            // The payload in data is decoded per case with ArryToStruct. Each case must pick the
+            // The payload in data is decoded per case with ArrayToStruct. Each case must pick the
             // struct type that matches its message id, or the fields come out misaligned.
             switch ((MESSAGE_ID)m_controller.CurrentMessageId)
             {
@@ -52,7 +52,7 @@ namespace VelvoNix
                 // applies saved settings and the default mode, guarded by m_hasSetDefaultMode.
                 case MESSAGE_ID.PC_BASE_STATUS_CFM:
                     m_statusCollection.m_baseStatus =
-                        (PC_BASE_STATUS_CFM_T) QuadarixController.ArryToStruct(typeof (PC_BASE_STATUS_CFM_T), data);
+                        (PC_BASE_STATUS_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_BASE_STATUS_CFM_T), data);
                     // The UI is refreshed before FinishWaiting, so a caller blocked on this
                     // confirm sees up-to-date status.
                     UpdateDeviceStatus();
@@ -135,7 +135,7 @@ namespace VelvoNix
                 // Firmware and patch versions arrive as byte arrays and are converted to strings
                 // for the settings tab.
                 case MESSAGE_ID.PC_VERSION_CFM:
-                    var ver = (PC_VERSION_CFM_T) QuadarixController.ArryToStruct(typeof (PC_VERSION_CFM_T), data);
+                    var ver = (PC_VERSION_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_VERSION_CFM_T), data);
                     string swVer = QuadarixController.ConvertByteAryToString(ver.sw_ver);
                     string patchVer = QuadarixController.ConvertByteAryToString(ver.patch_ver);
                     m_settingTab.SetFirmwareVersion(swVer, patchVer);
@@ -144,7 +144,7 @@ namespace VelvoNix
                 // In this handler line_id 0 is the landline, 1 is the PC line, and 2 and 3 are
                 // voice-announce and voice-recognition lines.
                 case MESSAGE_ID.PC_CALL_STATUS_CFM:
-                    var cs = (PC_CALL_STATUS_CFM_T) QuadarixController.ArryToStruct(typeof (PC_CALL_STATUS_CFM_T), data);
+                    var cs = (PC_CALL_STATUS_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_CALL_STATUS_CFM_T), data);
                     if (cs.line_id == 1)
                     {
                         m_statusCollection.m_isPCLineConnected = (cs.status == CALL_STATUS.LINE_CONNECTED);
@@ -203,7 +203,7 @@ namespace VelvoNix
                 // The cached base mode is updated from the confirm, because later branches read
                 // m_baseStatus.mode rather than asking the base again.
                 case MESSAGE_ID.PC_MODE_CFM:
-                    var ms = (PC_MODE_CFM_T) QuadarixController.ArryToStruct(typeof (PC_MODE_CFM_T), data);
+                    var ms = (PC_MODE_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_MODE_CFM_T), data);
                     m_modeName.Text = ConvertModeToString(ms.mode);
                     m_statusCollection.m_baseStatus.mode = ms.mode;
                     FinishWaiting(MESSAGE_ID.PC_MODE_CFM);
@@ -225,7 +225,7 @@ namespace VelvoNix
                 // confirm branch, this one tests for CMW_FALSE explicitly and clears IsNotPlugIn.
                 case MESSAGE_ID.PC_BASE_STATUS_IND:
                     m_statusCollection.m_baseStatus =
-                        (PC_BASE_STATUS_CFM_T) QuadarixController.ArryToStruct(typeof (PC_BASE_STATUS_CFM_T), data);
+                        (PC_BASE_STATUS_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_BASE_STATUS_CFM_T), data);
                     UpdateDeviceStatus();
                     FinishWaiting(MESSAGE_ID.PC_BASE_STATUS_IND);
 
@@ -233,9 +233,9 @@ namespace VelvoNix
                         (m_statusCollection.m_baseStatus.pstn_line_available == BOOL.CMW_FALSE &&
                          m_statusCollection.m_baseStatus.mode != MODE.LIFTER && m_statusCollection.m_baseStatus.mode != MODE.USB_LIFTER))
                     {
-                        string reson = m_PSTN_IMControl.CanVisualAlert ? Properties.Resources.PSTN_LINE_NOT_PLUGIN : string.Empty;
+                        string reason = m_PSTN_IMControl.CanVisualAlert ? Properties.Resources.PSTN_LINE_NOT_PLUGIN : string.Empty;
                         m_landlineShortCut.Image = Properties.Resources.New_People_Off;
-                        m_PSTN_IMControl.ShowMessage(reson);
+                        m_PSTN_IMControl.ShowMessage(reason);
                         m_PSTN_IMControl.IsNotPlugIn = true;
                     }
                     else
@@ -256,7 +256,7 @@ namespace VelvoNix
                 // Slots 2 and 3, when their headset field is non-zero and connected, mean an
                 // announce or recognition session, and processing stops early for them.
                 case MESSAGE_ID.PC_CALL_STATUS_IND:
-                    var callStatus = (PC_CALL_STATUS_IND_T) QuadarixController.ArryToStruct(typeof (PC_CALL_STATUS_IND_T), data);
+                    var callStatus = (PC_CALL_STATUS_IND_T) QuadarixController.ArrayToStruct(typeof (PC_CALL_STATUS_IND_T), data);
 
                     // While the skip flag is set, the indication is ignored once, provided both
                     // lines are free or ringing. Only then is the flag cleared and the headset
@@ -495,7 +495,7 @@ namespace VelvoNix
                     m_statusCollection.m_wholeDuration = 0;
                     m_statusCollection.m_duration = 0;
                     var ri = (PC_RING_IND_T)
-                        QuadarixController.ArryToStruct(typeof(PC_RING_IND_T), data);
+                        QuadarixController.ArrayToStruct(typeof(PC_RING_IND_T), data);
 
 
                     // RING_ON marks the start of a new ring. Later indications other than
@@ -664,7 +664,7 @@ namespace VelvoNix
                 // The number and name reported by the base are replaced by the phonebook contact
                 // name when the lookup returns something other than the raw number.
                 case MESSAGE_ID.PC_CALL_WAITING_IND:
-                    PC_CALL_WAITING_IND_T cw = (PC_CALL_WAITING_IND_T) QuadarixController.ArryToStruct(typeof (PC_CALL_WAITING_IND_T), data);
+                    PC_CALL_WAITING_IND_T cw = (PC_CALL_WAITING_IND_T) QuadarixController.ArrayToStruct(typeof (PC_CALL_WAITING_IND_T), data);
                     m_statusCollection.m_hasCallWaiting = true;
                     string phoNum = QuadarixController.ConvertByteAryToString(cw.number).Trim();
                     string phoNam = QuadarixController.ConvertByteAryToString(cw.name).Trim();
@@ -692,18 +692,18 @@ namespace VelvoNix
                 case MESSAGE_ID.PC_CALLER_ID_IND:
                     var cid =
                         (PC_CALLER_ID_IND_T)
-                            QuadarixController.ArryToStruct(typeof (PC_CALLER_ID_IND_T), data);
+                            QuadarixController.ArrayToStruct(typeof (PC_CALLER_ID_IND_T), data);
                     string number = QuadarixController.ConvertByteAryToString(cid.number).Trim();
                     string name = QuadarixController.ConvertByteAryToString(cid.name).Trim();
-                    var fNmumber = number;
-                    var contactName = m_phoneBookTreeView.GetContactName(number, out fNmumber);
+                    var formattedNumber = number;
+                    var contactName = m_phoneBookTreeView.GetContactName(number, out formattedNumber);
                     if (contactName.Equals(number, StringComparison.InvariantCultureIgnoreCase))
                     {
                         contactName = name;
                     }
                     else
                     {
-                        number = fNmumber;
+                        number = formattedNumber;
                     }
                     m_personName.Text = contactName;
                     string cNum = m_phoneBookTreeView.GetContactTypeName(number);
@@ -763,7 +763,7 @@ namespace VelvoNix
                 case MESSAGE_ID.PC_HEADSET_STATUS_IND:
                     var dHs =
                         (PC_HEADSET_STATUS_IND_T)
-                            QuadarixController.ArryToStruct(typeof (PC_HEADSET_STATUS_IND_T), data);
+                            QuadarixController.ArrayToStruct(typeof (PC_HEADSET_STATUS_IND_T), data);
 
                     // Only the current headset's status is shown, and nothing is shown during a
                     // two-headset conference. The CHARGING status means the headset is docked. Any
@@ -875,7 +875,7 @@ namespace VelvoNix
                 case MESSAGE_ID.PC_HEADSET_STATUS_CFM:
                     var ch =
                         (PC_HEADSET_STATUS_CFM_T)
-                            QuadarixController.ArryToStruct(typeof (PC_HEADSET_STATUS_CFM_T), data);
+                            QuadarixController.ArrayToStruct(typeof (PC_HEADSET_STATUS_CFM_T), data);
 
                     if (ch.headset == m_statusCollection.m_currentHeadsetId)
                     {
@@ -963,7 +963,7 @@ namespace VelvoNix
                 // Flashing the line ends the current call context, so the caller info and
                 // call-waiting state are cleared.
                 case MESSAGE_ID.PC_FLASH_CFM:
-                    m_PSTN_IMControl.CallNamer = string.Empty;
+                    m_PSTN_IMControl.CallerName = string.Empty;
                     m_PSTN_IMControl.CallNumber = string.Empty;
                     m_statusCollection.m_hasCallWaiting = false;
                     m_personName.Text = string.Empty;
@@ -975,19 +975,19 @@ namespace VelvoNix
                     break;
 
                 case MESSAGE_ID.PC_HOLD_LINE_CFM:
-                    var holdLine = (PC_HOLD_LINE_CFM_T) QuadarixController.ArryToStruct(typeof (PC_HOLD_LINE_CFM_T), data);
+                    var holdLine = (PC_HOLD_LINE_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_HOLD_LINE_CFM_T), data);
                     // Only a successful hold on the landline (line 0) saves the caller's details
                     // for the on-hold message.
                     if (holdLine.result == BOOL.CMW_TRUE && holdLine.line_id == 0)
                     {
-                        m_PSTN_IMControl.CallNamer = m_personName.Text;
+                        m_PSTN_IMControl.CallerName = m_personName.Text;
                         m_PSTN_IMControl.CallNumber = m_phoneNumber.Text;
                         m_PSTN_IMControl.ChangeMessageToOnHoldWith();
                     }
                     break;
 
                 case MESSAGE_ID.PC_HOLD_LINE_RELEASE_CFM:
-                    var holdRelease = (PC_HOLD_LINE_RELEASE_CFM_T) QuadarixController.ArryToStruct(typeof (PC_HOLD_LINE_RELEASE_CFM_T), data);
+                    var holdRelease = (PC_HOLD_LINE_RELEASE_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_HOLD_LINE_RELEASE_CFM_T), data);
 
                     // If the base fails to release the hold, the mode falls back to the default.
                     if (holdRelease.result == BOOL.CMW_FALSE)
@@ -1000,7 +1000,7 @@ namespace VelvoNix
                 // unless the recent-numbers Tag is "1" or the landline is held. Any other id means
                 // the PC line is active and the landline is held.
                 case MESSAGE_ID.PC_TOGGLE_LINE_CFM:
-                    var toggleLine = (PC_TOGGLE_LINE_CFM_T) QuadarixController.ArryToStruct(typeof (PC_TOGGLE_LINE_CFM_T), data) ;
+                    var toggleLine = (PC_TOGGLE_LINE_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_TOGGLE_LINE_CFM_T), data) ;
                     if (toggleLine.result == BOOL.CMW_TRUE)
                     {
                         if (toggleLine.active_line_id == 0)
@@ -1075,7 +1075,7 @@ namespace VelvoNix
                         if (m_statusCollection.m_FlashAfterToggle)
                         {
                             m_statusCollection.m_FlashAfterToggle = false;
-                            m_PSTN_IMControl.CallNamer = string.Empty;
+                            m_PSTN_IMControl.CallerName = string.Empty;
                             m_PSTN_IMControl.CallNumber = string.Empty;
                             m_statusCollection.m_hasCallWaiting = false;
                             m_controller.SEND_PC_FLASH_REQ();
@@ -1088,13 +1088,13 @@ namespace VelvoNix
                     break;
 
                 case MESSAGE_ID.PC_HS_SPK_VOLUME_CFM:
-                    var speak = (PC_HS_SPK_VOLUME_CFM_T) QuadarixController.ArryToStruct(typeof (PC_HS_SPK_VOLUME_CFM_T), data);
+                    var speak = (PC_HS_SPK_VOLUME_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_HS_SPK_VOLUME_CFM_T), data);
                     m_statusCollection.m_currentHeadsetVolume = speak.volume;
                     m_speakerVolume.Text = m_statusCollection.m_currentHeadsetVolume.ToString();
                     break;
 
                 case MESSAGE_ID.PC_PATCH_CFM:
-                    var pc = (PC_PATCH_CFM_T) QuadarixController.ArryToStruct(typeof (PC_PATCH_CFM_T), data);
+                    var pc = (PC_PATCH_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_PATCH_CFM_T), data);
                     // The firmware upgrade waits on this flag and on the block results below, so
                     // FinishWaiting must follow each assignment.
                     m_firmwareStatus.IsBaseReadyToUpgrade = (pc.result == BOOL.CMW_TRUE);
@@ -1102,21 +1102,21 @@ namespace VelvoNix
                     break;
 
                 case MESSAGE_ID.PC_PATCH_RES:
-                    var pr = (PC_PATCH_RES_T) QuadarixController.ArryToStruct(typeof (PC_PATCH_RES_T), data);
+                    var pr = (PC_PATCH_RES_T) QuadarixController.ArrayToStruct(typeof (PC_PATCH_RES_T), data);
                     m_firmwareStatus.PC_PATCH_RES_BlockId = pr.block_id;
                     m_firmwareStatus.PC_PATCH_RES_Result = pr.result;
                     FinishWaiting(MESSAGE_ID.PC_PATCH_RES);
                     break;
 
                 case MESSAGE_ID.PC_PATCH_FINISH_IND:
-                    var pf = (PC_PATCH_FINISH_IND_T) QuadarixController.ArryToStruct(typeof (PC_PATCH_FINISH_IND_T), data);
+                    var pf = (PC_PATCH_FINISH_IND_T) QuadarixController.ArrayToStruct(typeof (PC_PATCH_FINISH_IND_T), data);
                     m_firmwareStatus.PC_PATCH_FINISH_IND_Result = pf.result;
                     FinishWaiting(MESSAGE_ID.PC_PATCH_FINISH_IND);
                     break;
 
                 case MESSAGE_ID.PC_HS_SPK_UNMUTE_CFM:
                 {
-                    var hsUnMute = (PC_HS_SPK_UNMUTE_CFM_T) QuadarixController.ArryToStruct(typeof (PC_HS_SPK_UNMUTE_CFM_T), data);
+                    var hsUnMute = (PC_HS_SPK_UNMUTE_CFM_T) QuadarixController.ArrayToStruct(typeof (PC_HS_SPK_UNMUTE_CFM_T), data);
 
                     if (hsUnMute.result == BOOL.CMW_TRUE)
                     {
@@ -1133,7 +1133,7 @@ namespace VelvoNix
                 {
                     m_statusCollection.m_isVR_Connected = true;
                     var vrStart = (PC_VOICE_RECOG_SESSION_START_REQ_T)
-                        QuadarixController.ArryToStruct(typeof (PC_VOICE_RECOG_SESSION_START_REQ_T), data);
+                        QuadarixController.ArrayToStruct(typeof (PC_VOICE_RECOG_SESSION_START_REQ_T), data);
 
                     m_statusCollection.m_lastHeadsetId = m_statusCollection.m_currentHeadsetId;
                     m_statusCollection.m_currentHeadsetId = (HEADSET_ID) vrStart.headset;
@@ -1158,7 +1158,7 @@ namespace VelvoNix
                     m_vaController.StopPlaySound();
 
                     var vrReq = (PC_VOICE_RECOG_REQ_T)
-                        QuadarixController.ArryToStruct(typeof (PC_VOICE_RECOG_REQ_T), data);
+                        QuadarixController.ArrayToStruct(typeof (PC_VOICE_RECOG_REQ_T), data);
 
                     m_statusCollection.m_lastHeadsetId = m_statusCollection.m_currentHeadsetId;
                     m_statusCollection.m_currentHeadsetId = (HEADSET_ID) vrReq.headset;
@@ -1195,7 +1195,7 @@ namespace VelvoNix
                     var skipVrAction = m_vrClose.Enabled;
                     m_vrClose.Enabled = false;
                     var stop_req = (PC_VOICE_RECOG_SESSION_STOP_REQ_T)
-                        QuadarixController.ArryToStruct(typeof (PC_VOICE_RECOG_SESSION_STOP_REQ_T), data);
+                        QuadarixController.ArrayToStruct(typeof (PC_VOICE_RECOG_SESSION_STOP_REQ_T), data);
 
                     m_statusCollection.m_lastHeadsetId = m_statusCollection.m_currentHeadsetId;
                     m_statusCollection.m_currentHeadsetId = (HEADSET_ID) stop_req.headset;

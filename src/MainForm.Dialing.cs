@@ -340,10 +340,10 @@ namespace VelvoNix
                 // The LCD shows only the last 18 characters of the number. A 20-character number
                 // loses its first two.
                 m_landlineLcdBoard.Text = m_landlineLcdBoard.Text + "\n" + (formattedPhoneNumber.Length > 18 ? formattedPhoneNumber.Substring(formattedPhoneNumber.Length - 18) : formattedPhoneNumber);
-                m_PSTN_IMControl.CallNamer = m_personName.Text;
+                m_PSTN_IMControl.CallerName = m_personName.Text;
                 m_PSTN_IMControl.CallNumber = m_phoneNumber.Text;
 
-                if (string.IsNullOrEmpty(m_PSTN_IMControl.CallNamer) && string.IsNullOrEmpty(m_PSTN_IMControl.CallNumber))
+                if (string.IsNullOrEmpty(m_PSTN_IMControl.CallerName) && string.IsNullOrEmpty(m_PSTN_IMControl.CallNumber))
                 {
                     m_PSTN_IMControl.ShowMessage(Properties.Resources.SoftPhoneOnCall);
                 }
@@ -601,7 +601,7 @@ namespace VelvoNix
         {
             if (m_recentCB.Tag.ToString().Equals("0"))
             {
-                StringBuilder filtedWord = new StringBuilder();
+                StringBuilder filteredWord = new StringBuilder();
                 for (int i = 0; i < m_recentCB.Text.Length; i++)
                 {
                     if (((m_recentCB.Text[i] < '0') ||
@@ -615,11 +615,11 @@ namespace VelvoNix
                     }
                     else
                     {
-                        filtedWord.Append(m_recentCB.Text[i]);
+                        filteredWord.Append(m_recentCB.Text[i]);
                     }
                 }
 
-                string tempResult = filtedWord.ToString();
+                string tempResult = filteredWord.ToString();
                 if (!tempResult.Equals(m_recentCB.Text))
                 {
                     m_recentCB.Text = tempResult;
@@ -846,7 +846,7 @@ namespace VelvoNix
         /// While a PSTN call is up, the chosen number is sent as live DTMF, cut to 32 characters.
         /// Otherwise it only fills the predial box.
         /// </summary>
-        public void GetPhoneNumberEventHandler(string phoneNumber, string cantactName)
+        public void GetPhoneNumberEventHandler(string phoneNumber, string contactName)
         {
             if (string.IsNullOrEmpty(m_modeName.Text) && string.IsNullOrEmpty(m_headsetStatus.Text))
             {
@@ -870,7 +870,7 @@ namespace VelvoNix
                 if (string.IsNullOrEmpty(m_landlineLcdBoard.Text.Trim()))
                 {
                     m_statusCollection.m_PendingCallerName.Clear();
-                    m_statusCollection.m_PendingCallerName.Add(phoneNumber, cantactName);
+                    m_statusCollection.m_PendingCallerName.Add(phoneNumber, contactName);
                 }
 
                 string tempResult = phoneNumber.Replace("-", string.Empty);
@@ -886,7 +886,7 @@ namespace VelvoNix
                 m_recentCB.Tag = 0;
                 m_recentCB.Text = phoneNumber.Replace("-", string.Empty);
                 // Keyed by the filtered text GoDial looks the name up with.
-                m_statusCollection.m_PendingCallerName.Add(m_recentCB.Text, cantactName);
+                m_statusCollection.m_PendingCallerName.Add(m_recentCB.Text, contactName);
                 m_recentCB.ForeColor = Color.Black;
                 m_recentCB.Focus();
                 m_recentCB.SelectionStart = m_recentCB.Text.Length;

@@ -35,7 +35,7 @@ namespace VelvoNix
             return m_phoneBookTreeView.GetContactTreeNode(userName, phoneNumber);
         }
 
-        public void GlobalMethodOfUpdaateContact(TreeNode node, TreeNode original)
+        public void GlobalMethodOfUpdateContact(TreeNode node, TreeNode original)
         {
             m_phoneBookTreeView.UpdateContact(node, original);
         }

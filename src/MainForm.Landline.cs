@@ -260,7 +260,7 @@ namespace VelvoNix
         private UInt16 GetFirmwareSize()
         {
             // The base takes the size in 16 bits; button32_Click refuses a larger file.
-            return (UInt16)m_firwareStream.Length;
+            return (UInt16)m_firmwareStream.Length;
         }
 
         private byte[] GetFirmwareMD5()
@@ -268,31 +268,31 @@ namespace VelvoNix
             System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();
             // ComputeHash reads from the current position to the end of the stream, so this must
             // run while the position is still 0, before GetFirmwareBlocks.
-            return md5.ComputeHash(m_firwareStream);
+            return md5.ComputeHash(m_firmwareStream);
         }
 
         private List<byte[]> GetFirmwareBlocks()
         {
             // The MD5 pass reads the stream to its end, so the position must go back to 0 before
             // the blocks are read.
-            m_firwareStream.Position = 0;
+            m_firmwareStream.Position = 0;
             List<byte[]> result = new List<byte[]>();
             int cursor = 0;
             // Cuts the patch into 54-byte blocks plus one shorter tail; e.g. 120 bytes gives 54,
             // 54 and 12. A file whose length is an exact multiple of 54 still comes out as whole
             // blocks, because the loop stops one block early and the tail branch takes the last
             // 54.
-            while (cursor + 54 < m_firwareStream.Length)
+            while (cursor + 54 < m_firmwareStream.Length)
             {
                 byte[] block = new byte[54];
-                m_firwareStream.Read(block, 0, block.Length);
+                m_firmwareStream.Read(block, 0, block.Length);
                 cursor += 54;
                 result.Add(block);
             }
-            if (m_firwareStream.Length - cursor > 0)
+            if (m_firmwareStream.Length - cursor > 0)
             {
-                byte[] block = new byte[m_firwareStream.Length - cursor];
-                m_firwareStream.Read(block, 0, block.Length);
+                byte[] block = new byte[m_firmwareStream.Length - cursor];
+                m_firmwareStream.Read(block, 0, block.Length);
                 result.Add(block);
             }
             return result;
@@ -382,34 +382,34 @@ namespace VelvoNix
 
         private void InitializeProgressBar(int max)
         {
-            m_frmUpgradeProcessBar.Maximum = max;
-            m_frmUpgradeProcessBar.Value = 0;
+            m_frmUpgradeProgressBar.Maximum = max;
+            m_frmUpgradeProgressBar.Value = 0;
         }
 
         private void StepProgressBar()
         {
-            m_frmUpgradeProcessBar.PerformStep();
+            m_frmUpgradeProgressBar.PerformStep();
         }
 
         private void UpgradeProcessDone()
         {
-            m_frmUpgradeProcessBar.Value = m_frmUpgradeProcessBar.Maximum;
+            m_frmUpgradeProgressBar.Value = m_frmUpgradeProgressBar.Maximum;
         }
 
         private void UpgradeSuccess()
         {
             m_firmwareUpgradeLabel.Text = "Firmware upgrade successful.";
             m_firmwareUpdateOk.Visible = true;
-            m_firwareStream.Close();
-            m_firwareStream = null;
+            m_firmwareStream.Close();
+            m_firmwareStream = null;
         }
 
         private void UpgradeFailure()
         {
             m_firmwareUpgradeLabel.Text = "Firmware upgrade unsucessful";
             m_firmwareUpdateOk.Visible = true;
-            m_firwareStream.Close();
-            m_firwareStream = null;
+            m_firmwareStream.Close();
+            m_firmwareStream = null;
         }
 
         private void m_firmwareUpdateOk_Click(object sender, EventArgs e)
@@ -423,7 +423,7 @@ namespace VelvoNix
         {
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                m_firwareStream = new FileStream(openFileDialog1.FileName,
+                m_firmwareStream = new FileStream(openFileDialog1.FileName,
                     FileMode.Open,
                     FileAccess.Read,
                     FileShare.Read);
@@ -441,7 +441,7 @@ namespace VelvoNix
                 this.Left = (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - this.Width) / 2;
                 this.Top = (System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - this.Height) / 2;
                 // A size the base cannot be told fails at once, before anything is sent.
-                if (m_firwareStream.Length > UInt16.MaxValue)
+                if (m_firmwareStream.Length > UInt16.MaxValue)
                 {
                     UpgradeFailure();
                     return;
@@ -494,13 +494,13 @@ namespace VelvoNix
             }
             else
             {
-                string phoneNumer = m_SearchTB.Text;
+                string phoneNumber = m_SearchTB.Text;
 
                 //Remove the search contact control
                 m_clearSearchTBLabel_Click(null, EventArgs.Empty);
 
                 //Create Add contact view with phone number
-                m_phoneBookTreeView.CreateAddContact(phoneNumer);
+                m_phoneBookTreeView.CreateAddContact(phoneNumber);
             }
         }
 
@@ -617,7 +617,7 @@ namespace VelvoNix
             // When the second call times out, the display goes back to the first caller's name and
             // number.
             m_statusCollection.m_hasCallWaiting = false;
-            m_PSTN_IMControl.CallNamer = m_statusCollection.FirstCallerName;
+            m_PSTN_IMControl.CallerName = m_statusCollection.FirstCallerName;
             m_PSTN_IMControl.CallNumber = m_statusCollection.FirstCallerNumberType;
         }
 

@@ -992,7 +992,7 @@ namespace VelvoNix
             m_disappearTimer.Enabled = false;
             m_statusCollection.m_PSTN_CALLING_TO_STRING = string.Empty;
             m_personName.Text = m_personName.Text.Replace(Resources.CallingNumber, string.Empty);
-            m_PSTN_IMControl.CallNamer = m_personName.Text;
+            m_PSTN_IMControl.CallerName = m_personName.Text;
             m_PSTN_IMControl.CallNumber = m_phoneNumber.Text;
 
             if (MODE.LIFTER == m_statusCollection.m_baseStatus.mode)
@@ -1026,7 +1026,7 @@ namespace VelvoNix
             }
         }
 
-        void m_settingTab_OnCloseToUgrade(object sender, EventArgs e)
+        void m_settingTab_OnCloseToUpgrade(object sender, EventArgs e)
         {
             // The form closes before the updater starts. A failure to start the updater is
             // ignored.

@@ -23,7 +23,7 @@ namespace VelvoNix
 
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
-        public const int WM_NCAPTION = 0x0201;
+        public const int WM_LBUTTONDOWN = 0x0201;
         public int DefinedLeft;
         public int DefinedTop;
         private const int VOLUMESTEP = 12;
@@ -41,7 +41,7 @@ namespace VelvoNix
 
         private FirmwareStatus m_firmwareStatus;
 
-        private FileStream m_firwareStream;
+        private FileStream m_firmwareStream;
 
         private string m_headsetChargingOrIdle;
 
@@ -87,7 +87,7 @@ namespace VelvoNix
         private Label m_phoneNumber;
         private Panel m_firmwarePanel;
         private VButton m_firmwareUpdateOk;
-        private ProgressBar m_frmUpgradeProcessBar;
+        private ProgressBar m_frmUpgradeProgressBar;
         private Label m_firmwareUpgradeLabel;
         private VButton button32;
         private VButton button46;
@@ -311,9 +311,9 @@ namespace VelvoNix
             m_SearchTB.ForeColor = Color.Gray;
             m_recentCB.ForeColor = Color.Gray;
 
-            m_voiceCtrl_VR_Form.OnAnswer += new VR_Form.ImcomingcallMethod(VR_Answer_Incoming_Call);
-            m_voiceCtrl_VR_Form.OnMute += new VR_Form.ImcomingcallMethod(VR_Mute_Incoming_Call);
-            m_voiceCtrl_VR_Form.OnReject += new VR_Form.ImcomingcallMethod(VR_Decline_Incoming_Call);
+            m_voiceCtrl_VR_Form.OnAnswer += new VR_Form.IncomingCallMethod(VR_Answer_Incoming_Call);
+            m_voiceCtrl_VR_Form.OnMute += new VR_Form.IncomingCallMethod(VR_Mute_Incoming_Call);
+            m_voiceCtrl_VR_Form.OnReject += new VR_Form.IncomingCallMethod(VR_Decline_Incoming_Call);
             m_voiceCtrl_VR_Form.OnSayCallerName += new VR_Form.IdleMethod(VR_Request_Say_Caller_Id);
             m_voiceCtrl_VR_Form.OnPcMode += new VR_Form.IdleMethod(VR_Switch_To_Pc_Mode);
             m_voiceCtrl_VR_Form.OnPhoneMode += new VR_Form.IdleMethod(VR_Switch_To_Phone_Mode);

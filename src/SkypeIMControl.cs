@@ -748,7 +748,7 @@ namespace VelvoNix
         /// <summary>
         /// Counts calls in Routing state. Like GetCallIncomingSum, it returns 0 on any failure.
         /// </summary>
-        public override int GetCallOuttingSum()
+        public override int GetCallOutgoingSum()
         {
             int n = 0;
             if (skype == null) return n;
@@ -898,7 +898,7 @@ namespace VelvoNix
         /// Answers only when the current call is ringing. Returns true only if Answer did not
         /// throw.
         /// </summary>
-        public override bool Answer_Call_IF_Existance()
+        public override bool Answer_Call_IF_Existence()
         {
             if (currentCall != null)
             {

@@ -148,7 +148,7 @@ namespace VelvoNix
 
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
-        public const int WM_NCAPTION = 0x0201; 
+        public const int WM_LBUTTONDOWN = 0x0201; 
 
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace BranoRo
 
         public byte[] ToBytes
         {
-            get { return QuadarixController.StructToArry(this); }
+            get { return QuadarixController.StructToArray(this); }
         }
     }
 }

@@ -13,7 +13,7 @@ namespace BranoRo
 
         public byte[] ToBytes
         {
-            get { return QuadarixController.StructToArry(this); }
+            get { return QuadarixController.StructToArray(this); }
         }
     }
 }

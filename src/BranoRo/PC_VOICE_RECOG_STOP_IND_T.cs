@@ -14,7 +14,7 @@ namespace BranoRo
 
         public byte[] ToBytes
         {
-            get { return QuadarixController.StructToArry(this); }
+            get { return QuadarixController.StructToArray(this); }
         }
     }
 }

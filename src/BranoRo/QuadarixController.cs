@@ -19,7 +19,7 @@ namespace BranoRo
         /// </summary>
         private LogMethod m_logger;
         private HandleData m_handleData;
-        private UsbHidPort m_usbHidePort;
+        private UsbHidPort m_usbHidPort;
         /// <summary>
         /// This holds the received fragments of the message being assembled. It is emptied once a
         /// report with fragment flag 1 arrives.
@@ -41,7 +41,7 @@ namespace BranoRo
         /// </summary>
         public QuadarixController(UsbHidPort usbHidPort)
         {
-            m_usbHidePort = usbHidPort;
+            m_usbHidPort = usbHidPort;
             m_fragmentList = new List<byte[]>();
             isFirstElement = true;
             // A logger set to null later makes the message dispatch throw, because m_logger is
@@ -51,7 +51,7 @@ namespace BranoRo
 
         #region stactic function
         //convert data to corresponding struct
-        public static object ArryToStruct(Type type, byte[] data)
+        public static object ArrayToStruct(Type type, byte[] data)
         {
             // The size comes from the marshalled layout of the struct, not from data.Length. Data
             // must hold at least 2 + size bytes, or Marshal.Copy throws.
@@ -72,8 +72,8 @@ namespace BranoRo
             }
         }
 
-        // The reverse of ArryToStruct, for the ToBytes of each message that is sent.
-        public static byte[] StructToArry(object pack)
+        // The reverse of ArrayToStruct, for the ToBytes of each message that is sent.
+        public static byte[] StructToArray(object pack)
         {
             byte[] bytes = new byte[Marshal.SizeOf(pack)];
             GCHandle pin = GCHandle.Alloc(bytes, GCHandleType.Pinned);
@@ -134,7 +134,7 @@ namespace BranoRo
                 byte[] data = null;
                 if (isFirstElement)
                 {
-                    // The first fragment is kept with its header bytes. ArryToStruct and the
+                    // The first fragment is kept with its header bytes. ArrayToStruct and the
                     // message id indexes rely on those byte positions.
                     data = new byte[args.data.Length];
                     args.data.CopyTo(data, 0);
@@ -191,7 +191,7 @@ namespace BranoRo
                     SEND_PC_HS_OFFHOOK_CFM();
                     break;
                 case Keywords.PC_VERSION_CFM:
-                    PC_VERSION_CFM_T versionPackage = (PC_VERSION_CFM_T)ArryToStruct(typeof(PC_VERSION_CFM_T), data);
+                    PC_VERSION_CFM_T versionPackage = (PC_VERSION_CFM_T)ArrayToStruct(typeof(PC_VERSION_CFM_T), data);
                     string modeName = ConvertByteAryToString(versionPackage.model);
                     string swVer = ConvertByteAryToString(versionPackage.sw_ver);
                     string patchVer = ConvertByteAryToString(versionPackage.patch_ver);
@@ -202,7 +202,7 @@ namespace BranoRo
                     m_logger("Receive [PC_RESET_CFM]");
                     break;
                 case Keywords.PC_BASE_STATUS_CFM:
-                    PC_BASE_STATUS_CFM_T statusPackage = (PC_BASE_STATUS_CFM_T)ArryToStruct(typeof(PC_BASE_STATUS_CFM_T), data);
+                    PC_BASE_STATUS_CFM_T statusPackage = (PC_BASE_STATUS_CFM_T)ArrayToStruct(typeof(PC_BASE_STATUS_CFM_T), data);
                     // Enum.GetName returns null for a value with no name in the enum. String
                     // concatenation then leaves that field empty in the log line.
                     m_logger("Receive [PC_BASE_STATUS_CFM] bs_status=" + System.Enum.GetName(typeof(BASE_STATUS), statusPackage.bs_status)
@@ -213,11 +213,11 @@ namespace BranoRo
                         + ", spk_muted_headsets=" + ConstVariable.GetHeadSetName((byte)statusPackage.spk_muted_headsets));
                     break;
                 case Keywords.PC_PAIR_CFM:
-                    PC_PAIR_CFM_T pairPackage = (PC_PAIR_CFM_T)ArryToStruct(typeof(PC_PAIR_CFM_T), data);
+                    PC_PAIR_CFM_T pairPackage = (PC_PAIR_CFM_T)ArrayToStruct(typeof(PC_PAIR_CFM_T), data);
                     m_logger("Receive [PC_PAIR_CFM] result=" + pairPackage.result.ToString());
                     break;
                 case Keywords.PC_BASE_STATUS_IND:
-                    PC_BASE_STATUS_IND_T baseStatusPackage = (PC_BASE_STATUS_IND_T)ArryToStruct(typeof(PC_BASE_STATUS_IND_T), data);
+                    PC_BASE_STATUS_IND_T baseStatusPackage = (PC_BASE_STATUS_IND_T)ArrayToStruct(typeof(PC_BASE_STATUS_IND_T), data);
                     m_logger("Receive [PC_BASE_STATUS_IND] bs_status=" + System.Enum.GetName(typeof(BASE_STATUS), baseStatusPackage.bs_status)
                         + ", paired_headsets=" + ConstVariable.GetHeadSetName((byte)baseStatusPackage.paired_headsets)
                         + ", mode=" + System.Enum.GetName(typeof(MODE), baseStatusPackage.mode) + ", lifter=" + System.Enum.GetName(typeof(BOOL), baseStatusPackage.lifter) 
@@ -229,82 +229,82 @@ namespace BranoRo
                     m_logger("Receive [PC_CANCEL_PAIR_CFM]");
                     break;
                 case Keywords.PC_MODE_CFM:
-                    PC_MODE_CFM_T modePackage = (PC_MODE_CFM_T)ArryToStruct(typeof(PC_MODE_CFM_T), data);
+                    PC_MODE_CFM_T modePackage = (PC_MODE_CFM_T)ArrayToStruct(typeof(PC_MODE_CFM_T), data);
                     m_logger("Receive [PC_MODE_CFM] mode= " + System.Enum.GetName(typeof(MODE), modePackage.mode));
                     break;
                 case Keywords.PC_LIFTER_MODE_CFM:
-                    PC_LIFTER_MODE_CFM_T lifterPackage = (PC_LIFTER_MODE_CFM_T)ArryToStruct(typeof(PC_LIFTER_MODE_CFM_T), data);
+                    PC_LIFTER_MODE_CFM_T lifterPackage = (PC_LIFTER_MODE_CFM_T)ArrayToStruct(typeof(PC_LIFTER_MODE_CFM_T), data);
                     m_logger("Receive [PC_LIFTER_MODE_CFM] lifter=" + System.Enum.GetName(typeof(BOOL), lifterPackage.lifter));
                     break;
                 case Keywords.PC_BS_MIC_VOLUME_CFM:
-                    PC_BS_MIC_VOLUME_CFM_T micPackage = (PC_BS_MIC_VOLUME_CFM_T)ArryToStruct(typeof(PC_BS_MIC_VOLUME_CFM_T), data);
+                    PC_BS_MIC_VOLUME_CFM_T micPackage = (PC_BS_MIC_VOLUME_CFM_T)ArrayToStruct(typeof(PC_BS_MIC_VOLUME_CFM_T), data);
                     m_logger("Receive [PC_BS_MIC_VOLUME_CFM] volume=" + micPackage.volume.ToString());
                     break;
                 case Keywords.PC_DTMF_CFM:
-                    PC_DTMF_CFM_T dtmfPackage = (PC_DTMF_CFM_T)ArryToStruct(typeof(PC_DTMF_CFM_T), data);
+                    PC_DTMF_CFM_T dtmfPackage = (PC_DTMF_CFM_T)ArrayToStruct(typeof(PC_DTMF_CFM_T), data);
                     m_logger("Receive [PC_DTMF_CFM] result=" + System.Enum.GetName(typeof(BOOL), dtmfPackage.result));
                     break;
                 case Keywords.PC_FLASH_CFM:
-                    PC_FLASH_CFM_T flashPackage = (PC_FLASH_CFM_T)ArryToStruct(typeof(PC_FLASH_CFM_T), data);
+                    PC_FLASH_CFM_T flashPackage = (PC_FLASH_CFM_T)ArrayToStruct(typeof(PC_FLASH_CFM_T), data);
                     m_logger("Receive [PC_FLASH_CFM] result=" + System.Enum.GetName(typeof(BOOL), flashPackage.result));
                     break;
                 case Keywords.PC_HS_MUTE_CFM:
-                    PC_HS_MUTE_CFM_T hsMutePackage = (PC_HS_MUTE_CFM_T)ArryToStruct(typeof(PC_HS_MUTE_CFM_T), data);
+                    PC_HS_MUTE_CFM_T hsMutePackage = (PC_HS_MUTE_CFM_T)ArrayToStruct(typeof(PC_HS_MUTE_CFM_T), data);
                     m_logger("Receive [PC_HS_MUTE_CFM] result=" + System.Enum.GetName(typeof(BOOL), hsMutePackage.result));
                     break;
                 case Keywords.PC_HS_UNMUTE_CFM:
-                    PC_HS_UNMUTE_CFM_T hsUnMutePackage = (PC_HS_UNMUTE_CFM_T)ArryToStruct(typeof(PC_HS_UNMUTE_CFM_T), data);
+                    PC_HS_UNMUTE_CFM_T hsUnMutePackage = (PC_HS_UNMUTE_CFM_T)ArrayToStruct(typeof(PC_HS_UNMUTE_CFM_T), data);
                     m_logger("Receive [PC_HS_UNMUTE_CFM] result=" + System.Enum.GetName(typeof(BOOL), hsUnMutePackage.result));
                     break;
                 case Keywords.PC_HS_INC_VOLUME_CFM:
-                    PC_HS_INC_VOLUME_CFM_T hsIncVolPackage = (PC_HS_INC_VOLUME_CFM_T)ArryToStruct(typeof(PC_HS_INC_VOLUME_CFM_T), data);
+                    PC_HS_INC_VOLUME_CFM_T hsIncVolPackage = (PC_HS_INC_VOLUME_CFM_T)ArrayToStruct(typeof(PC_HS_INC_VOLUME_CFM_T), data);
                     m_logger("Receive [PC_HS_INC_VOLUME_CFM] result=" + System.Enum.GetName(typeof(BOOL), hsIncVolPackage.result));
                     break;
                 case Keywords.PC_HS_DEC_VOLUME_CFM:
-                    PC_HS_DEC_VOLUME_CFM_T hsDecVolPackage = (PC_HS_DEC_VOLUME_CFM_T)ArryToStruct(typeof(PC_HS_DEC_VOLUME_CFM_T), data);
+                    PC_HS_DEC_VOLUME_CFM_T hsDecVolPackage = (PC_HS_DEC_VOLUME_CFM_T)ArrayToStruct(typeof(PC_HS_DEC_VOLUME_CFM_T), data);
                     m_logger("Receive [PC_HS_DEC_VOLUME_CFM] result=" + System.Enum.GetName(typeof(BOOL), hsDecVolPackage.result));
                     break;
                 case Keywords.PC_TOGGLE_LINE_CFM:
-                    PC_TOGGLE_LINE_CFM_T toggleLinePackage = (PC_TOGGLE_LINE_CFM_T)ArryToStruct(typeof(PC_TOGGLE_LINE_CFM_T), data);
+                    PC_TOGGLE_LINE_CFM_T toggleLinePackage = (PC_TOGGLE_LINE_CFM_T)ArrayToStruct(typeof(PC_TOGGLE_LINE_CFM_T), data);
                     m_logger("Receive [PC_TOGGLE_LINE_CFM] result=" + System.Enum.GetName(typeof(BOOL), toggleLinePackage.result) + ", active_line_id=" + ConstVariable.GetLineName(toggleLinePackage.active_line_id) + ", hold_line_id=" + ConstVariable.GetLineName(toggleLinePackage.hold_line_id));
                     break;
                 case Keywords.PC_JOIN_CONFERENCE_CFM:
-                    PC_JOIN_CONFERENCE_CFM_T joinLinePackage = (PC_JOIN_CONFERENCE_CFM_T)ArryToStruct(typeof(PC_JOIN_CONFERENCE_CFM_T), data);
+                    PC_JOIN_CONFERENCE_CFM_T joinLinePackage = (PC_JOIN_CONFERENCE_CFM_T)ArrayToStruct(typeof(PC_JOIN_CONFERENCE_CFM_T), data);
                     m_logger("Receive [PC_JOIN_CONFERENCE_CFM] result=" + System.Enum.GetName(typeof(BOOL), joinLinePackage.result));
                     break;
                 case Keywords.PC_DROP_LINE_CFM:
-                    PC_DROP_LINE_CFM_T dropLinePackage = (PC_DROP_LINE_CFM_T)ArryToStruct(typeof(PC_DROP_LINE_CFM_T), data);
+                    PC_DROP_LINE_CFM_T dropLinePackage = (PC_DROP_LINE_CFM_T)ArrayToStruct(typeof(PC_DROP_LINE_CFM_T), data);
                     m_logger("Receive PC_DROP_LINE_CFM result=" + System.Enum.GetName(typeof(BOOL), dropLinePackage.result));
                     break;
                 case Keywords.PC_HS_CONNECT_CFM:
-                    PC_HS_CONNECT_CFM_T hsConnectPackage = (PC_HS_CONNECT_CFM_T)ArryToStruct(typeof(PC_HS_CONNECT_CFM_T), data);
+                    PC_HS_CONNECT_CFM_T hsConnectPackage = (PC_HS_CONNECT_CFM_T)ArrayToStruct(typeof(PC_HS_CONNECT_CFM_T), data);
                     m_logger("Receive [PC_HS_CONNECT_CFM] result=" + System.Enum.GetName(typeof(BOOL), hsConnectPackage.result) + ", headset=" + ConstVariable.GetHeadSetName(hsConnectPackage.headset));
                     break;
                 case Keywords.PC_HEADSET_STATUS_CFM:
-                    PC_HEADSET_STATUS_CFM_T hsStatusCfmPackage = (PC_HEADSET_STATUS_CFM_T)ArryToStruct(typeof(PC_HEADSET_STATUS_CFM_T), data);
+                    PC_HEADSET_STATUS_CFM_T hsStatusCfmPackage = (PC_HEADSET_STATUS_CFM_T)ArrayToStruct(typeof(PC_HEADSET_STATUS_CFM_T), data);
                     m_logger("Receive [PC_HEADSET_STATUS_CFM] headset=" + ConstVariable.GetHeadSetName(hsStatusCfmPackage.headset) + ", hs_status=" + System.Enum.GetName(typeof(HEADSET_STATUS), hsStatusCfmPackage.hs_status));
                     break;
                 case Keywords.PC_CALL_STATUS_IND:
-                    PC_CALL_STATUS_IND_T callStatusPackage = (PC_CALL_STATUS_IND_T)ArryToStruct(typeof(PC_CALL_STATUS_IND_T), data);
+                    PC_CALL_STATUS_IND_T callStatusPackage = (PC_CALL_STATUS_IND_T)ArrayToStruct(typeof(PC_CALL_STATUS_IND_T), data);
                     m_logger("Receive [PC_CALL_STATUS_IND] line_id0=" + ConstVariable.GetLineName(callStatusPackage.line_id0) + ", status0=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status0) + ", hdsinv0=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv0)
                         + ", line_id1=" + ConstVariable.GetLineName(callStatusPackage.line_id1) + ", status1=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status1) + ", hdsinv1=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv1)
                         + ", line_id2=" + ConstVariable.GetLineName(callStatusPackage.line_id2) + ", status2=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status2) + ", hdsinv2=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv2)
                         + ", line_id3=" + ConstVariable.GetLineName(callStatusPackage.line_id3) + ", status3=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusPackage.status3) + ", hdsinv3=" + ConstVariable.GetHeadSetName(callStatusPackage.hdsinv3));
                     break;
                 case Keywords.PC_HS_ONHOOK_CFM:
-                    PC_HS_ONHOOK_CFM_T hsOnhookPackage = (PC_HS_ONHOOK_CFM_T)ArryToStruct(typeof(PC_HS_ONHOOK_CFM_T), data);
+                    PC_HS_ONHOOK_CFM_T hsOnhookPackage = (PC_HS_ONHOOK_CFM_T)ArrayToStruct(typeof(PC_HS_ONHOOK_CFM_T), data);
                     m_logger("Receive [PC_HS_ONHOOK_CFM] result=" + System.Enum.GetName(typeof(BOOL), hsOnhookPackage.result));
                     break;
                 case Keywords.PC_HS_OFFHOOK_CFM:
-                    PC_HS_OFFHOOK_CFM_T hsOffhookPackage = (PC_HS_OFFHOOK_CFM_T)ArryToStruct(typeof(PC_HS_OFFHOOK_CFM_T), data);
+                    PC_HS_OFFHOOK_CFM_T hsOffhookPackage = (PC_HS_OFFHOOK_CFM_T)ArrayToStruct(typeof(PC_HS_OFFHOOK_CFM_T), data);
                     m_logger("Receive [PC_HS_OFFHOOK_CFM] result=" + System.Enum.GetName(typeof(BOOL), hsOffhookPackage.result));
                     break;
-                case Keywords.PC_PC_RING_IND:
-                    PC_RING_IND_T ringPackage = (PC_RING_IND_T)ArryToStruct(typeof(PC_RING_IND_T), data);
+                case Keywords.PC_RING_IND:
+                    PC_RING_IND_T ringPackage = (PC_RING_IND_T)ArrayToStruct(typeof(PC_RING_IND_T), data);
                     m_logger("Receive [PC_RING_IND] line_id=" + ConstVariable.GetLineName(ringPackage.line_id) + ", status=" + System.Enum.GetName(typeof(RING_STATUS), ringPackage.status));
                     break;
                 case Keywords.PC_PATCH_CFM:
-                    PC_PATCH_CFM_T patchPack = (PC_PATCH_CFM_T)ArryToStruct(typeof(PC_PATCH_CFM_T), data);
+                    PC_PATCH_CFM_T patchPack = (PC_PATCH_CFM_T)ArrayToStruct(typeof(PC_PATCH_CFM_T), data);
                     m_logger("Receive [PC_PATCH_CFM] Result=" + System.Enum.GetName(typeof(BOOL), patchPack.result));
                     break;
                 // Ids 64 and 65 are ignored on purpose. They are neither logged nor reported as
@@ -313,15 +313,15 @@ namespace BranoRo
                 case 65:
                     break;
                 case Keywords.PC_CALLER_ID_IND:
-                    PC_CALLER_ID_IND_T callerPack = (PC_CALLER_ID_IND_T)ArryToStruct(typeof(PC_CALLER_ID_IND_T), data);
+                    PC_CALLER_ID_IND_T callerPack = (PC_CALLER_ID_IND_T)ArrayToStruct(typeof(PC_CALLER_ID_IND_T), data);
                     m_logger("Receive [PC_CALLER_ID_IND] name=" + ConvertByteAryToString(callerPack.name) + ", number=" + ConvertByteAryToString(callerPack.number));
                     break;
-                case Keywords.PD_CALL_WAITING_IND:
-                    PC_CALL_WAITING_IND_T callWaitingPack = (PC_CALL_WAITING_IND_T)ArryToStruct(typeof(PC_CALL_WAITING_IND_T), data);
+                case Keywords.PC_CALL_WAITING_IND:
+                    PC_CALL_WAITING_IND_T callWaitingPack = (PC_CALL_WAITING_IND_T)ArrayToStruct(typeof(PC_CALL_WAITING_IND_T), data);
                     m_logger("Receive [PC_CALL_WAITING_IND] name=" + ConvertByteAryToString(callWaitingPack.name) + ", number=" + ConvertByteAryToString(callWaitingPack.number));
                     break;
                 case Keywords.PC_HOLD_LINE_CFM:
-                    PC_HOLD_LINE_CFM_T holdLineCfmPack = (PC_HOLD_LINE_CFM_T)ArryToStruct(typeof(PC_HOLD_LINE_CFM_T), data);
+                    PC_HOLD_LINE_CFM_T holdLineCfmPack = (PC_HOLD_LINE_CFM_T)ArrayToStruct(typeof(PC_HOLD_LINE_CFM_T), data);
                     m_logger(
                         "Receive [PC_HOLD_LINE_CFM] Result=" +
                         System.Enum.GetName(typeof(BOOL), holdLineCfmPack.result) +
@@ -329,7 +329,7 @@ namespace BranoRo
                         ", line_id=" + ConstVariable.GetLineName(holdLineCfmPack.line_id));
                     break;
                 case Keywords.PC_HS_SPK_VOLUME_CFM:
-                    PC_HS_SPK_VOLUME_CFM_T hsSpkVolumeCfmPack = (PC_HS_SPK_VOLUME_CFM_T)ArryToStruct(typeof(PC_HS_SPK_VOLUME_CFM_T), data);
+                    PC_HS_SPK_VOLUME_CFM_T hsSpkVolumeCfmPack = (PC_HS_SPK_VOLUME_CFM_T)ArrayToStruct(typeof(PC_HS_SPK_VOLUME_CFM_T), data);
                     m_logger(
                         "Receive [PC_HS_SPK_VOLUME_CFM] Result=" +
                         System.Enum.GetName(typeof(BOOL), hsSpkVolumeCfmPack.result) +
@@ -337,26 +337,26 @@ namespace BranoRo
                         ", volume=" + hsSpkVolumeCfmPack.volume);
                     break;
                 case Keywords.PC_HOLD_LINE_RELEASE_CFM:
-                    PC_HOLD_LINE_RELEASE_CFM_T hsHoldLineReleaseCfmPack = (PC_HOLD_LINE_RELEASE_CFM_T)ArryToStruct(typeof(PC_HOLD_LINE_RELEASE_CFM_T), data);
+                    PC_HOLD_LINE_RELEASE_CFM_T hsHoldLineReleaseCfmPack = (PC_HOLD_LINE_RELEASE_CFM_T)ArrayToStruct(typeof(PC_HOLD_LINE_RELEASE_CFM_T), data);
                     m_logger(
                         "Receive [PC_HOLD_LINE_RELEASE_CFM] Result=" +
                         System.Enum.GetName(typeof(BOOL), hsHoldLineReleaseCfmPack.result) +
                         ", line_id=" + ConstVariable.GetLineName(hsHoldLineReleaseCfmPack.line_id));
                     break;
                 case Keywords.PC_HS_SPK_MUTE_CFM:
-                    PC_HS_SPK_MUTE_CFM_T hsSpkMuteCfmPack = (PC_HS_SPK_MUTE_CFM_T)ArryToStruct(typeof(PC_HS_SPK_MUTE_CFM_T), data);
+                    PC_HS_SPK_MUTE_CFM_T hsSpkMuteCfmPack = (PC_HS_SPK_MUTE_CFM_T)ArrayToStruct(typeof(PC_HS_SPK_MUTE_CFM_T), data);
                     m_logger(
                         "Receive [PC_HS_SPK_MUTE_CFM] Result=" +
                         System.Enum.GetName(typeof(BOOL), hsSpkMuteCfmPack.result));
                     break;
                 case Keywords.PC_HS_SPK_UNMUTE_CFM:
-                    PC_HS_SPK_UNMUTE_CFM_T hsSpkUnMuteCfmPack = (PC_HS_SPK_UNMUTE_CFM_T)ArryToStruct(typeof(PC_HS_SPK_UNMUTE_CFM_T), data);
+                    PC_HS_SPK_UNMUTE_CFM_T hsSpkUnMuteCfmPack = (PC_HS_SPK_UNMUTE_CFM_T)ArrayToStruct(typeof(PC_HS_SPK_UNMUTE_CFM_T), data);
                     m_logger(
                         "Receive [PC_HS_SPK_UNMUTE_CFM] Result=" +
                         System.Enum.GetName(typeof(BOOL), hsSpkUnMuteCfmPack.result));
                     break;
                 case Keywords.PC_RINGER_MUTE_CFM:
-                    PC_RINGER_MUTE_CFM_T ringerMuteCfmPack = (PC_RINGER_MUTE_CFM_T)ArryToStruct(typeof(PC_RINGER_MUTE_CFM_T), data);
+                    PC_RINGER_MUTE_CFM_T ringerMuteCfmPack = (PC_RINGER_MUTE_CFM_T)ArrayToStruct(typeof(PC_RINGER_MUTE_CFM_T), data);
                     m_logger(
                         "Receive [PC_RINGER_MUTE_CFM] Result=" +
                         System.Enum.GetName(typeof(BOOL), ringerMuteCfmPack.result) +
@@ -364,34 +364,34 @@ namespace BranoRo
                     break;       
 
                 case Keywords.PC_HEADSET_STATUS_IND:
-                    PC_HEADSET_STATUS_IND_T hsStatusIndPack = (PC_HEADSET_STATUS_IND_T)ArryToStruct(typeof(PC_HEADSET_STATUS_IND_T), data);
+                    PC_HEADSET_STATUS_IND_T hsStatusIndPack = (PC_HEADSET_STATUS_IND_T)ArrayToStruct(typeof(PC_HEADSET_STATUS_IND_T), data);
                     m_logger(
                         "Receive [PC_HEADSET_STATUS_IND] headset=" + ConstVariable.GetHeadSetName(hsStatusIndPack.headset) +
                         ", hs_status=" + System.Enum.GetName(typeof(HEADSET_STATUS), hsStatusIndPack.hs_status) +
                         ", BATT_STATUS=" + System.Enum.GetName(typeof(BATT_STATUS), hsStatusIndPack.batt_status));
                     break;
                 case Keywords.PC_SETTINGS_CFM:
-                    PC_SETTINGS_CFM_T sttingsCfmIndPack = (PC_SETTINGS_CFM_T)ArryToStruct(typeof(PC_SETTINGS_CFM_T), data);
-                    m_logger("Receive [PC_SETTINGS_CFM] result=" + System.Enum.GetName(typeof(BOOL), sttingsCfmIndPack.result));
+                    PC_SETTINGS_CFM_T settingsCfmPack = (PC_SETTINGS_CFM_T)ArrayToStruct(typeof(PC_SETTINGS_CFM_T), data);
+                    m_logger("Receive [PC_SETTINGS_CFM] result=" + System.Enum.GetName(typeof(BOOL), settingsCfmPack.result));
                     break;
                 case Keywords.PC_VOICE_RECOG_SESSION_START_REQ:
-                    PC_VOICE_RECOG_SESSION_START_REQ_T voiceRecoSessionStartPack = (PC_VOICE_RECOG_SESSION_START_REQ_T)ArryToStruct(typeof(PC_VOICE_RECOG_SESSION_START_REQ_T), data);
+                    PC_VOICE_RECOG_SESSION_START_REQ_T voiceRecoSessionStartPack = (PC_VOICE_RECOG_SESSION_START_REQ_T)ArrayToStruct(typeof(PC_VOICE_RECOG_SESSION_START_REQ_T), data);
                     m_logger("Receive [PC_VOICE_RECOG_SESSION_START_REQ] headset=" + ConstVariable.GetHeadSetName(voiceRecoSessionStartPack.headset));
                     break;
                 case Keywords.PC_VOICE_RECOG_REQ:
-                    PC_VOICE_RECOG_REQ_T recogReqPack = (PC_VOICE_RECOG_REQ_T)ArryToStruct(typeof(PC_VOICE_RECOG_REQ_T), data);
+                    PC_VOICE_RECOG_REQ_T recogReqPack = (PC_VOICE_RECOG_REQ_T)ArrayToStruct(typeof(PC_VOICE_RECOG_REQ_T), data);
                     m_logger("Receive [PC_VOICE_RECOG_REQ] headset=" + ConstVariable.GetHeadSetName(recogReqPack.headset));
                     break;
                 case Keywords.PC_VOICE_RECOG_SESSION_STOP_REQ:
-                    PC_VOICE_RECOG_SESSION_STOP_REQ_T voiceRecoSessionStopPack = (PC_VOICE_RECOG_SESSION_STOP_REQ_T)ArryToStruct(typeof(PC_VOICE_RECOG_SESSION_STOP_REQ_T), data);
+                    PC_VOICE_RECOG_SESSION_STOP_REQ_T voiceRecoSessionStopPack = (PC_VOICE_RECOG_SESSION_STOP_REQ_T)ArrayToStruct(typeof(PC_VOICE_RECOG_SESSION_STOP_REQ_T), data);
                     m_logger("Receive [PC_VOICE_RECOG_SESSION_STOP_REQ] headset=" + ConstVariable.GetHeadSetName(voiceRecoSessionStopPack.headset));
                     break;
                 case Keywords.PC_VOICE_ANNOUNCE_SESSION_STOP_REQ:
-                    PC_VOICE_ANNOUNCE_SESSION_STOP_REQ_T annoStopPack = (PC_VOICE_ANNOUNCE_SESSION_STOP_REQ_T)ArryToStruct(typeof(PC_VOICE_ANNOUNCE_SESSION_STOP_REQ_T), data);
+                    PC_VOICE_ANNOUNCE_SESSION_STOP_REQ_T annoStopPack = (PC_VOICE_ANNOUNCE_SESSION_STOP_REQ_T)ArrayToStruct(typeof(PC_VOICE_ANNOUNCE_SESSION_STOP_REQ_T), data);
                     m_logger("Receive [PC_VOICE_ANNOUNCE_SESSION_STOP_REQ] headset=" + ConstVariable.GetHeadSetName(annoStopPack.headset));
                     break;
                 case Keywords.PC_CALL_STATUS_CFM:
-                    PC_CALL_STATUS_CFM_T callStatusCfmPack = (PC_CALL_STATUS_CFM_T)ArryToStruct(typeof(PC_CALL_STATUS_CFM_T), data);
+                    PC_CALL_STATUS_CFM_T callStatusCfmPack = (PC_CALL_STATUS_CFM_T)ArrayToStruct(typeof(PC_CALL_STATUS_CFM_T), data);
                     m_logger("Receive [PC_CALL_STATUS_CFM] line_id=" + ConstVariable.GetLineName(callStatusCfmPack.line_id)+ ", status=" + System.Enum.GetName(typeof(CALL_STATUS), callStatusCfmPack.status)  
                         + ", headsets=" + ConstVariable.GetHeadSetName(callStatusCfmPack.headsets));
                     break;
@@ -444,7 +444,7 @@ namespace BranoRo
         {
             List<byte[]> list = new List<byte[]>();
             // SpecifiedDevice must be non-null here. SendOutputData checks this before calling.
-            if (originalData.Length > m_usbHidePort.SpecifiedDevice.OutputReportLength - 2)
+            if (originalData.Length > m_usbHidPort.SpecifiedDevice.OutputReportLength - 2)
             {
                 int offset = 0;
                 byte fragId = 0;
@@ -454,11 +454,11 @@ namespace BranoRo
                 // zero-filled.
                 while (offset < originalData.Length)
                 {
-                    byte[] data = new byte[m_usbHidePort.SpecifiedDevice.OutputReportLength];
+                    byte[] data = new byte[m_usbHidPort.SpecifiedDevice.OutputReportLength];
 
                     // This is the last fragment when the remaining bytes fit into the payload area
                     // of one report.
-                    if (offset + m_usbHidePort.SpecifiedDevice.OutputReportLength - 2 >= originalData.Length)//It's the last fragment
+                    if (offset + m_usbHidPort.SpecifiedDevice.OutputReportLength - 2 >= originalData.Length)//It's the last fragment
                     {
                         data[0] = 1;
                         data[1] = fragId;
@@ -468,13 +468,13 @@ namespace BranoRo
                     {
                         data[0] = 2;
                         data[1] = fragId;
-                        Array.Copy(originalData, offset, data, 2, m_usbHidePort.SpecifiedDevice.OutputReportLength - 2);
+                        Array.Copy(originalData, offset, data, 2, m_usbHidPort.SpecifiedDevice.OutputReportLength - 2);
                     }
 
                     list.Add(data);
                     // The counter is a byte, so it wraps after 256 fragments.
                     fragId++;
-                    offset += (m_usbHidePort.SpecifiedDevice.OutputReportLength - 2);
+                    offset += (m_usbHidPort.SpecifiedDevice.OutputReportLength - 2);
                 }
 
             }
@@ -482,7 +482,7 @@ namespace BranoRo
             {
                 // A short message goes out as one report with flag 1 and counter 0. The message is
                 // copied from byte 2 of that report.
-                byte[] data = new byte[m_usbHidePort.SpecifiedDevice.OutputReportLength];
+                byte[] data = new byte[m_usbHidPort.SpecifiedDevice.OutputReportLength];
                 data[0] = 1;
                 data[1] = 0;
                 originalData.CopyTo(data, 2);
@@ -506,12 +506,12 @@ namespace BranoRo
         /// </summary>
         private void SendOutputData(byte[] originalData)
         {
-            if (m_usbHidePort.SpecifiedDevice != null)
+            if (m_usbHidPort.SpecifiedDevice != null)
             {
                 List<byte[]> listData = PrepareOutputData(originalData);
                 foreach (byte[] data in listData)
                 {
-                    m_usbHidePort.SpecifiedDevice.SendData(data);
+                    m_usbHidPort.SpecifiedDevice.SendData(data);
                 }
             }
         }
@@ -538,7 +538,7 @@ namespace BranoRo
         {
             try
             {
-                if (m_usbHidePort.SpecifiedDevice != null)
+                if (m_usbHidPort.SpecifiedDevice != null)
                 {
                     int dataLength = Marshal.SizeOf(typeof(PC_PING_CFM_T));
                     PC_PING_CFM_T pack = new PC_PING_CFM_T();
@@ -565,7 +565,7 @@ namespace BranoRo
         {
             try
             {
-                if (m_usbHidePort.SpecifiedDevice != null)
+                if (m_usbHidPort.SpecifiedDevice != null)
                 {
                     int dataLength = Marshal.SizeOf(typeof(PC_HS_OFFHOOK_CFM_T));
                     PC_HS_OFFHOOK_CFM_T pack = new PC_HS_OFFHOOK_CFM_T();
@@ -663,7 +663,7 @@ namespace BranoRo
             SendOutputData(pack.ToBytes);
         }
 
-        public void SEND_PC_LIFER_MODE_REQ()
+        public void SEND_PC_LIFTER_MODE_REQ()
         {
             int dataLength = Marshal.SizeOf(typeof(PC_LIFTER_MODE_REQ_T));
             PC_LIFTER_MODE_REQ_T pack = new PC_LIFTER_MODE_REQ_T();
@@ -829,7 +829,7 @@ namespace BranoRo
             PC_RING_IND_T pack = new PC_RING_IND_T();
             pack.src = (byte)COMM_MODULE.COMM_MODULE_PC;
             pack.dest = (byte)COMM_MODULE.COMM_MODULE_BASE;
-            pack.msg_id = Keywords.PC_PC_RING_IND;
+            pack.msg_id = Keywords.PC_RING_IND;
             pack.status = status;
             // The line id is always 1 for ring indications sent from here.
             pack.line_id = 1;
@@ -943,7 +943,7 @@ namespace BranoRo
             pack.dest = (byte)COMM_MODULE.COMM_MODULE_BASE;
             pack.line_id = line_id;
             pack.headset = headset;
-            pack.msg_id = Keywords.PC_HOLD_LINE_REQ_D;
+            pack.msg_id = Keywords.PC_HOLD_LINE_REQ;
             pack.len = (UInt16)dataLength;
             SendOutputData(pack.ToBytes);
         }
@@ -954,7 +954,7 @@ namespace BranoRo
             PC_HS_SPK_VOLUME_REQ_T pack = new PC_HS_SPK_VOLUME_REQ_T();
             pack.src = (byte)COMM_MODULE.COMM_MODULE_PC;
             pack.dest = (byte)COMM_MODULE.COMM_MODULE_BASE;
-            pack.msg_id = Keywords.PC_HS_SPK_VOLUME_REQ_D;
+            pack.msg_id = Keywords.PC_HS_SPK_VOLUME_REQ;
             pack.len = (UInt16)dataLength;
             // This request always polls, with volume 0 and headset 2. The arguments are fixed
             // rather than taken from the caller.
@@ -1012,7 +1012,7 @@ namespace BranoRo
             SendOutputData(pack.ToBytes);
         }
 
-        public void SEND_PC_SETTINGS_REQ_T(byte headSetNumber, BOOL low_alert, BOOL mute_alert, byte range, byte ringer_tone, byte ringer_volume, DIAL_TYPE dial_type, SECOND_CALL_ALERT_TYPE second_call_alter_type)
+        public void SEND_PC_SETTINGS_REQ_T(byte headSetNumber, BOOL low_alert, BOOL mute_alert, byte range, byte ringer_tone, byte ringer_volume, DIAL_TYPE dial_type, SECOND_CALL_ALERT_TYPE second_call_alert_type)
         {
             int dataLength = Marshal.SizeOf(typeof(PC_SETTINGS_REQ_T));
             PC_SETTINGS_REQ_T pack = new PC_SETTINGS_REQ_T();
@@ -1027,7 +1027,7 @@ namespace BranoRo
             pack.ringer_tone = ringer_tone;
             pack.ringer_volume = ringer_volume;
             pack.dial_mode = dial_type;
-            pack.sec_alert = second_call_alter_type;
+            pack.sec_alert = second_call_alert_type;
             SendOutputData(pack.ToBytes);
         }
 

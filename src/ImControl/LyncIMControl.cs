@@ -1041,7 +1041,7 @@ namespace VelvoNix.ImControl
             }
         }
 
-        public override int GetCallOuttingSum()
+        public override int GetCallOutgoingSum()
         {
             int sum = 0;
 
@@ -1109,7 +1109,7 @@ namespace VelvoNix.ImControl
             }
         }
 
-        public override bool Answer_Call_IF_Existance()
+        public override bool Answer_Call_IF_Existence()
         {
             if (m_CurrentConversation != null)
             {

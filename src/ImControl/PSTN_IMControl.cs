@@ -43,7 +43,7 @@ namespace VelvoNix.ImControl
 
         public bool IsNotPlugIn;
 
-        public string CallNamer
+        public string CallerName
         {
             get
             {

@@ -21,7 +21,7 @@ namespace VelvoNix.SettingControl
     {
         // Define the event handlers.
         public event EventHandler OnSettingsChanged;
-        public event EventHandler OnCloseToUgrade;
+        public event EventHandler OnCloseToUpgrade;
 
         string versionPath =
             Path.Combine(ConstVariable.GetWorkFolder(),
@@ -1345,9 +1345,9 @@ namespace VelvoNix.SettingControl
                
         private void m_YesBtn_Click(object sender, EventArgs e)
         {
-            if (this.OnCloseToUgrade != null)
+            if (this.OnCloseToUpgrade != null)
             {
-                this.OnCloseToUgrade(this, EventArgs.Empty);
+                this.OnCloseToUpgrade(this, EventArgs.Empty);
             }
         }
 

@@ -18,7 +18,7 @@ namespace VelvoNix.VRControl
     public class VR_Form : UserControl
     {
         #region delegate
-        public delegate void ImcomingcallMethod();
+        public delegate void IncomingCallMethod();
         public delegate void IdleMethod();
         public delegate void PhoneCallMethod(string name, string phoneType);
         public delegate void PlaySoundFromString(string text);
@@ -28,9 +28,9 @@ namespace VelvoNix.VRControl
         #endregion
 
         #region events
-        public event ImcomingcallMethod OnAnswer;
-        public event ImcomingcallMethod OnMute;
-        public event ImcomingcallMethod OnReject;
+        public event IncomingCallMethod OnAnswer;
+        public event IncomingCallMethod OnMute;
+        public event IncomingCallMethod OnReject;
         public event IdleMethod OnSayCallerName;
         public event IdleMethod OnPcMode;
         public event IdleMethod OnPhoneMode;

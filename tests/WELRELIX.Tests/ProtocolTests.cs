@@ -135,9 +135,9 @@ namespace WELRELIX.Tests
             KeyValuePair<UInt16, byte[]>[] messages = Received(2);
             Assert.Equal(2, messages.Length);
             Assert.Equal((UInt16)MESSAGE_ID.PC_MODE_CFM, messages[0].Key);
-            Assert.Equal(MODE.USB_PSTN, ((PC_MODE_CFM_T)QuadarixController.ArryToStruct(typeof(PC_MODE_CFM_T), messages[0].Value)).mode);
+            Assert.Equal(MODE.USB_PSTN, ((PC_MODE_CFM_T)QuadarixController.ArrayToStruct(typeof(PC_MODE_CFM_T), messages[0].Value)).mode);
             Assert.Equal((UInt16)MESSAGE_ID.PC_CALLER_ID_IND, messages[1].Key);
-            PC_CALLER_ID_IND_T cid = (PC_CALLER_ID_IND_T)QuadarixController.ArryToStruct(typeof(PC_CALLER_ID_IND_T), messages[1].Value);
+            PC_CALLER_ID_IND_T cid = (PC_CALLER_ID_IND_T)QuadarixController.ArrayToStruct(typeof(PC_CALLER_ID_IND_T), messages[1].Value);
             Assert.Equal("Ann Lee", QuadarixController.ConvertByteAryToString(cid.name));
             Assert.Equal("0123456789012345678901234567", QuadarixController.ConvertByteAryToString(cid.number));
         }

@@ -90,7 +90,7 @@ namespace WELRELIX.Tests
             Assert.True(Pump(() => ready == 1));
             Host("skype.in", "ring 1 alice Alice Smith");
             Assert.True(Pump(() => ringing == 1));
-            Assert.True(skype.Answer_Call_IF_Existance());
+            Assert.True(skype.Answer_Call_IF_Existence());
             Assert.True(Pump(() => started == 1));
             skype.ResumeCurrentCall();
             Assert.True(Pump(() => held == 1));
@@ -158,7 +158,7 @@ namespace WELRELIX.Tests
             lync.InitLync();
             Host("lync.in", "ring 7 Bob Jones");
             Assert.True(Pump(() => ringing == 1));
-            Assert.True(lync.Answer_Call_IF_Existance());
+            Assert.True(lync.Answer_Call_IF_Existence());
             Assert.True(Pump(() => started > 0));
             held = 0;
             lync.ResumeCurrentCall();
