@@ -71,21 +71,21 @@ namespace VelvoNix
             }
             if (m_statusCollection.m_baseStatus.mode == MODE.PSTN)
             {
-                m_statusCollection.m_currentSpeakerVolume = m_statusCollection.m_baseStatus.bs_pstn_mic_vol;
+                m_statusCollection.m_currentMicVolume = m_statusCollection.m_baseStatus.bs_pstn_mic_vol;
             }
             else if (m_statusCollection.m_baseStatus.mode == MODE.LIFTER)
             {
-                m_statusCollection.m_currentSpeakerVolume = m_statusCollection.m_baseStatus.bs_rhl_mic_vol;
+                m_statusCollection.m_currentMicVolume = m_statusCollection.m_baseStatus.bs_rhl_mic_vol;
             }
             else if (m_statusCollection.m_baseStatus.mode == MODE.USB_PSTN || m_statusCollection.m_baseStatus.mode == MODE.USB_LIFTER)
             {
-                m_statusCollection.m_currentSpeakerVolume = m_statusCollection.m_baseStatus.bs_usb_mic_vol;
+                m_statusCollection.m_currentMicVolume = m_statusCollection.m_baseStatus.bs_usb_mic_vol;
             }
             // The base reports volumes starting at zero; the display shows them one higher, so a
             // raw 0 is shown as 1.
-            m_statusCollection.m_currentSpeakerVolume++;
+            m_statusCollection.m_currentMicVolume++;
             m_statusCollection.m_currentHeadsetVolume++;
-            m_micVolume.Text = m_statusCollection.m_currentSpeakerVolume.ToString();
+            m_micVolume.Text = m_statusCollection.m_currentMicVolume.ToString();
             m_speakerVolume.Text = m_statusCollection.m_currentHeadsetVolume.ToString();
             // The mic shows as muted only when the muted-headset value equals the current headset
             // id; any nonzero speaker-muted value shows the speaker as muted. The button tag ("1"

@@ -29,7 +29,7 @@ namespace VelvoNix
         public byte m_currentHeadsetId = 1;
         public byte m_lastHeadsetId = 1;
         public byte m_currentHeadsetVolume;
-        public byte m_currentSpeakerVolume;
+        public byte m_currentMicVolume;
         public bool m_isTwoHeadsetOn;
         public bool m_isHeadSetLeaveBase;
         public bool m_isLifterMode;

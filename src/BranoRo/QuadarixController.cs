@@ -192,11 +192,11 @@ namespace BranoRo
                     break;
                 case Keywords.PC_VERSION_CFM:
                     PC_VERSION_CFM_T versionPackage = (PC_VERSION_CFM_T)ArrayToStruct(typeof(PC_VERSION_CFM_T), data);
-                    string modeName = ConvertByteAryToString(versionPackage.model);
+                    string modelName = ConvertByteAryToString(versionPackage.model);
                     string swVer = ConvertByteAryToString(versionPackage.sw_ver);
                     string patchVer = ConvertByteAryToString(versionPackage.patch_ver);
 
-                    m_logger("Receive [PC_VERSION_CFM] messageid=" + versionPackage.msg_id.ToString() + ", model=" + modeName + ", version=" + swVer + ", patch_version=" + patchVer);
+                    m_logger("Receive [PC_VERSION_CFM] messageid=" + versionPackage.msg_id.ToString() + ", model=" + modelName + ", version=" + swVer + ", patch_version=" + patchVer);
                     break;
                 case Keywords.PC_RESET_CFM:
                     m_logger("Receive [PC_RESET_CFM]");

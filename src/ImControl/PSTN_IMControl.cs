@@ -173,7 +173,7 @@ namespace VelvoNix.ImControl
             m_AnswerBtn.Tag = "12";
             m_AnswerBtn.UseVisualStyleBackColor = false;
             m_AnswerBtn.Visible = false;
-            m_AnswerBtn.Click += new EventHandler(m_dialBtn_Click);
+            m_AnswerBtn.Click += new EventHandler(m_AnswerBtn_Click);
             // 
             // m_muteBtn
             // 
@@ -197,7 +197,7 @@ namespace VelvoNix.ImControl
             m_muteBtn.Text = "MUTE";
             m_muteBtn.UseVisualStyleBackColor = false;
             m_muteBtn.Visible = false;
-            m_muteBtn.Click += new EventHandler(m_pauseBtn_Click);
+            m_muteBtn.Click += new EventHandler(m_muteBtn_Click);
             // 
             // m_holdBtn
             // 
@@ -488,7 +488,7 @@ namespace VelvoNix.ImControl
         //	btnAnswer
         //	btnHold
         //	btnMute
-        private void m_dialBtn_Click(object sender, EventArgs e)
+        private void m_AnswerBtn_Click(object sender, EventArgs e)
         {
             if (!m_isHeadsetReady)
             {
@@ -504,7 +504,7 @@ namespace VelvoNix.ImControl
             }
         }
 
-        private void m_pauseBtn_Click(object sender, EventArgs e)
+        private void m_muteBtn_Click(object sender, EventArgs e)
         {
             // Mute is disabled before the handler runs, so a second click cannot raise MUTE again;
             // ShowCallInfo enables it again.
