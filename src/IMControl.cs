@@ -150,7 +150,7 @@ namespace VelvoNix
             foreach (Process process in processes)
             {
                 hWind = process.MainWindowHandle;
-                SendMessage(hWind, 0x319, (int)0, 0x2F << 16);
+                SendMessage(hWind, 0x319, 0, 0x2F << 16);
             }
         }
 

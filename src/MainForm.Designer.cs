@@ -335,7 +335,7 @@ namespace VelvoNix
             m_minimizeBtn.Location = new System.Drawing.Point(439, 26);
             m_minimizeBtn.MouseHoverImage = global::VelvoNix.Properties.Resources.New_MinimizeOn;
             m_minimizeBtn.Name = "m_minimizeBtn";
-            m_minimizeBtn.Size = new System.Drawing.Size(21, VOLUMESTEP);
+            m_minimizeBtn.Size = new System.Drawing.Size(21, 12);
             m_minimizeBtn.TabIndex = 89;
             m_minimizeBtn.UseVisualStyleBackColor = false;
             m_minimizeBtn.Click += new System.EventHandler(this.m_minimizeBtn_Click);
@@ -829,7 +829,7 @@ namespace VelvoNix
             this.button43.MouseHoverImage = global::VelvoNix.Properties.Resources.__On;
             this.button43.Name = "button43";
             this.button43.Size = new System.Drawing.Size(51, 40);
-            this.button43.TabIndex = VOLUMESTEP;
+            this.button43.TabIndex = 12;
             this.button43.Tag = "11";
             this.button43.UseVisualStyleBackColor = false;
             this.button43.Click += new System.EventHandler(this.button31_Click);
@@ -899,7 +899,7 @@ namespace VelvoNix
             m_progressSpeaker.Location = new System.Drawing.Point(50, 7);
             m_progressSpeaker.Margin = new System.Windows.Forms.Padding(0);
             m_progressSpeaker.Name = "m_progressSpeaker";
-            m_progressSpeaker.Size = new System.Drawing.Size(VOLUMESTEP, 11);
+            m_progressSpeaker.Size = new System.Drawing.Size(12, 11);
             m_progressSpeaker.TabIndex = 36;
             m_progressSpeaker.TabStop = false;
             // 
@@ -980,7 +980,7 @@ namespace VelvoNix
             m_volumeLabel.Location = new System.Drawing.Point(59, 18);
             m_volumeLabel.Margin = new System.Windows.Forms.Padding(0);
             m_volumeLabel.Name = "m_volumeLabel";
-            m_volumeLabel.Size = new System.Drawing.Size(46, VOLUMESTEP);
+            m_volumeLabel.Size = new System.Drawing.Size(46, 12);
             m_volumeLabel.TabIndex = 50;
             m_volumeLabel.Text = "VOLUME";
             // 
@@ -1699,7 +1699,7 @@ namespace VelvoNix
             m_callLogMissedLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             m_callLogMissedLabel.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             m_callLogMissedLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(122)))), ((int)(((byte)(180)))));
-            m_callLogMissedLabel.Location = new System.Drawing.Point(209, VOLUMESTEP);
+            m_callLogMissedLabel.Location = new System.Drawing.Point(209, 12);
             m_callLogMissedLabel.Name = "m_callLogMissedLabel";
             m_callLogMissedLabel.Size = new System.Drawing.Size(66, 27);
             m_callLogMissedLabel.TabIndex = 3;
@@ -1714,7 +1714,7 @@ namespace VelvoNix
             m_callLogOutLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             m_callLogOutLabel.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             m_callLogOutLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(122)))), ((int)(((byte)(180)))));
-            m_callLogOutLabel.Location = new System.Drawing.Point(142, VOLUMESTEP);
+            m_callLogOutLabel.Location = new System.Drawing.Point(142, 12);
             m_callLogOutLabel.Name = "m_callLogOutLabel";
             m_callLogOutLabel.Size = new System.Drawing.Size(62, 27);
             m_callLogOutLabel.TabIndex = 2;
@@ -1729,7 +1729,7 @@ namespace VelvoNix
             m_callLogInLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             m_callLogInLabel.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             m_callLogInLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(122)))), ((int)(((byte)(180)))));
-            m_callLogInLabel.Location = new System.Drawing.Point(73, VOLUMESTEP);
+            m_callLogInLabel.Location = new System.Drawing.Point(73, 12);
             m_callLogInLabel.Name = "m_callLogInLabel";
             m_callLogInLabel.Size = new System.Drawing.Size(62, 27);
             m_callLogInLabel.TabIndex = 1;
@@ -1744,7 +1744,7 @@ namespace VelvoNix
             m_callLogAllLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             m_callLogAllLabel.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             m_callLogAllLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(6)))), ((int)(((byte)(122)))), ((int)(((byte)(180)))));
-            m_callLogAllLabel.Location = new System.Drawing.Point(4, VOLUMESTEP);
+            m_callLogAllLabel.Location = new System.Drawing.Point(4, 12);
             m_callLogAllLabel.Name = "m_callLogAllLabel";
             m_callLogAllLabel.Size = new System.Drawing.Size(62, 27);
             m_callLogAllLabel.TabIndex = 0;
@@ -1843,7 +1843,7 @@ namespace VelvoNix
             // m_emptyLogLabel
             // 
             m_emptyLogLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            m_emptyLogLabel.Location = new System.Drawing.Point(VOLUMESTEP, 71);
+            m_emptyLogLabel.Location = new System.Drawing.Point(12, 71);
             m_emptyLogLabel.Name = "m_emptyLogLabel";
             m_emptyLogLabel.Size = new System.Drawing.Size(254, 97);
             m_emptyLogLabel.TabIndex = 0;

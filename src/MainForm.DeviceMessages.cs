@@ -319,11 +319,11 @@ namespace VelvoNix
                         //changed to one headset
                         if (callStatus.hdsinv0 != 0 && callStatus.status0 == CALL_STATUS.LINE_CONNECTED)
                         {
-                            m_statusCollection.m_currentHeadsetId = (HEADSET_ID) callStatus.hdsinv0;
+                            m_statusCollection.m_currentHeadsetId = callStatus.hdsinv0;
                         }
                         else if (callStatus.hdsinv1 != 0 && callStatus.status1 == CALL_STATUS.LINE_CONNECTED)
                         {
-                            m_statusCollection.m_currentHeadsetId = (HEADSET_ID) callStatus.hdsinv1;
+                            m_statusCollection.m_currentHeadsetId = callStatus.hdsinv1;
                         }
                         m_activeHeadsetId.Text = m_statusCollection.m_currentHeadsetId.ToString();
                         m_statusCollection.m_isTwoHeadsetOn = isTwoHeadSetOn;
@@ -347,11 +347,11 @@ namespace VelvoNix
 
                     if (callStatus.hdsinv0 != 0 && callStatus.status0 == CALL_STATUS.LINE_CONNECTED)
                     {
-                        m_statusCollection.m_currentHeadsetId = (HEADSET_ID) callStatus.hdsinv0;
+                        m_statusCollection.m_currentHeadsetId = callStatus.hdsinv0;
                     }
                     else if (callStatus.hdsinv1 != 0 && callStatus.status1 == CALL_STATUS.LINE_CONNECTED)
                     {
-                        m_statusCollection.m_currentHeadsetId = (HEADSET_ID) callStatus.hdsinv1;
+                        m_statusCollection.m_currentHeadsetId = callStatus.hdsinv1;
                     }
 
                     if (m_statusCollection.m_lastHeadsetId != m_statusCollection.m_currentHeadsetId)
@@ -1136,7 +1136,7 @@ namespace VelvoNix
                         QuadarixController.ArrayToStruct(typeof (PC_VOICE_RECOG_SESSION_START_REQ_T), data);
 
                     m_statusCollection.m_lastHeadsetId = m_statusCollection.m_currentHeadsetId;
-                    m_statusCollection.m_currentHeadsetId = (HEADSET_ID) vrStart.headset;
+                    m_statusCollection.m_currentHeadsetId = vrStart.headset;
                     m_activeHeadsetId.Text = m_statusCollection.m_currentHeadsetId.ToString();
 
                     m_vaController.PlaySayCommand();
@@ -1161,7 +1161,7 @@ namespace VelvoNix
                         QuadarixController.ArrayToStruct(typeof (PC_VOICE_RECOG_REQ_T), data);
 
                     m_statusCollection.m_lastHeadsetId = m_statusCollection.m_currentHeadsetId;
-                    m_statusCollection.m_currentHeadsetId = (HEADSET_ID) vrReq.headset;
+                    m_statusCollection.m_currentHeadsetId = vrReq.headset;
 
                     m_controller.SEND_PC_VOICE_RECOG_CFM();
 
@@ -1198,7 +1198,7 @@ namespace VelvoNix
                         QuadarixController.ArrayToStruct(typeof (PC_VOICE_RECOG_SESSION_STOP_REQ_T), data);
 
                     m_statusCollection.m_lastHeadsetId = m_statusCollection.m_currentHeadsetId;
-                    m_statusCollection.m_currentHeadsetId = (HEADSET_ID) stop_req.headset;
+                    m_statusCollection.m_currentHeadsetId = stop_req.headset;
                     m_activeHeadsetId.Text = m_statusCollection.m_currentHeadsetId.ToString();
                     m_voiceCtrl_VR_Form.Stop();
                     m_vaController.StopPlaySound();

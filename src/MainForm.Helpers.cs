@@ -15,7 +15,6 @@ namespace VelvoNix
         {
             string name = Enum.GetName(typeof(MESSAGE_ID), id);
             if (m_workingThread != null && m_workingThread.IsAlive &&
-                m_workingThread.Name.Equals(name, StringComparison.InvariantCultureIgnoreCase) &&
                 m_workingThread.Name.Equals(name, StringComparison.InvariantCultureIgnoreCase))
             {
                 // Thread.Abort raises ThreadAbortException inside the task, so the task ends at

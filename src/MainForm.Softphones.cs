@@ -820,7 +820,7 @@ namespace VelvoNix
             m_PSTN_IMControl.CanVisualAlert = m_settingTab.IsLandVisualAlert;
             // A missing landline is reported only outside the lifter modes. The notice text
             // appears only if landline visual alerts are enabled.
-            if (0 == m_statusCollection.m_baseStatus.pstn_line_available
+            if (BOOL.CMW_FALSE == m_statusCollection.m_baseStatus.pstn_line_available
                 && MODE.LIFTER != m_statusCollection.m_baseStatus.mode
                 && MODE.USB_LIFTER != m_statusCollection.m_baseStatus.mode)
             {

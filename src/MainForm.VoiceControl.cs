@@ -54,7 +54,7 @@ namespace VelvoNix
         private void m_dialerPanel_MouseDown(object sender, MouseEventArgs e)
         {
             (sender as Control).Capture = false;
-            Message m = Message.Create(this.Handle, WM_NCLBUTTONDOWN, (IntPtr)2, IntPtr.Zero);
+            Message m = Message.Create(this.Handle, WM_NCLBUTTONDOWN, (IntPtr)HT_CAPTION, IntPtr.Zero);
             base.WndProc(ref m);
         }
 
@@ -343,7 +343,7 @@ namespace VelvoNix
         {
             m_statusCollection.m_skip_VR_Action = true;
             m_vrClose.Enabled = false;
-            m_vrClose.Interval = WM_ACTIVEWINDOW;
+            m_vrClose.Interval = 4000;
             PlaySound("Sorry I cannot understand.");
             m_statusCollection.m_VoiceActionType = VR_Action_Type.ActionCancel;
             m_vrClose.Enabled = true;

@@ -643,8 +643,7 @@ namespace VelvoNix
         public override void StartIM()
         {
             string execPath = "";
-            bool isInstaller = IsSkypeInstalled(ref execPath);
-            if(!isInstaller)
+            if(!IsSkypeInstalled(ref execPath))
             {
                 return;
             }

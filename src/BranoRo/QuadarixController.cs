@@ -206,11 +206,11 @@ namespace BranoRo
                     // Enum.GetName returns null for a value with no name in the enum. String
                     // concatenation then leaves that field empty in the log line.
                     m_logger("Receive [PC_BASE_STATUS_CFM] bs_status=" + System.Enum.GetName(typeof(BASE_STATUS), statusPackage.bs_status)
-                        + ", paired_headsets=" + ConstVariable.GetHeadSetName((byte)statusPackage.paired_headsets)
+                        + ", paired_headsets=" + ConstVariable.GetHeadSetName(statusPackage.paired_headsets)
                         + ", mode=" + System.Enum.GetName(typeof(MODE), statusPackage.mode) + ", lifter=" + System.Enum.GetName(typeof(BOOL), statusPackage.lifter) 
-                        + ", muted_headsets=" + ConstVariable.GetHeadSetName((byte)statusPackage.mic_muted_headsets) + ", headset1_spk_vol=" + statusPackage.headset1_spk_vol + ", headset2_spk_vol=" + statusPackage.headset2_spk_vol
+                        + ", muted_headsets=" + ConstVariable.GetHeadSetName(statusPackage.mic_muted_headsets) + ", headset1_spk_vol=" + statusPackage.headset1_spk_vol + ", headset2_spk_vol=" + statusPackage.headset2_spk_vol
                         + ", bs_pstn_mic_vol=" + statusPackage.bs_pstn_mic_vol + ", bs_rhl_mic_vol=" + statusPackage.bs_rhl_mic_vol + ", bs_usb_mic_vol=" + statusPackage.bs_usb_mic_vol
-                        + ", spk_muted_headsets=" + ConstVariable.GetHeadSetName((byte)statusPackage.spk_muted_headsets));
+                        + ", spk_muted_headsets=" + ConstVariable.GetHeadSetName(statusPackage.spk_muted_headsets));
                     break;
                 case Keywords.PC_PAIR_CFM:
                     PC_PAIR_CFM_T pairPackage = (PC_PAIR_CFM_T)ArrayToStruct(typeof(PC_PAIR_CFM_T), data);
@@ -219,9 +219,9 @@ namespace BranoRo
                 case Keywords.PC_BASE_STATUS_IND:
                     PC_BASE_STATUS_IND_T baseStatusPackage = (PC_BASE_STATUS_IND_T)ArrayToStruct(typeof(PC_BASE_STATUS_IND_T), data);
                     m_logger("Receive [PC_BASE_STATUS_IND] bs_status=" + System.Enum.GetName(typeof(BASE_STATUS), baseStatusPackage.bs_status)
-                        + ", paired_headsets=" + ConstVariable.GetHeadSetName((byte)baseStatusPackage.paired_headsets)
+                        + ", paired_headsets=" + ConstVariable.GetHeadSetName(baseStatusPackage.paired_headsets)
                         + ", mode=" + System.Enum.GetName(typeof(MODE), baseStatusPackage.mode) + ", lifter=" + System.Enum.GetName(typeof(BOOL), baseStatusPackage.lifter) 
-                        + ", muted_headsets=" + (byte)baseStatusPackage.mic_muted_headsets + ", headset1_spk_vol=" + baseStatusPackage.headset1_spk_vol + ", headset2_spk_vol=" + baseStatusPackage.headset2_spk_vol
+                        + ", muted_headsets=" + baseStatusPackage.mic_muted_headsets + ", headset1_spk_vol=" + baseStatusPackage.headset1_spk_vol + ", headset2_spk_vol=" + baseStatusPackage.headset2_spk_vol
                         + ", bs_pstn_mic_vol=" + baseStatusPackage.bs_pstn_mic_vol + ", bs_rhl_mic_vol=" + baseStatusPackage.bs_rhl_mic_vol + ", bs_usb_mic_vol=" + baseStatusPackage.bs_usb_mic_vol
                         + ", spk_muted_headsets=" + baseStatusPackage.spk_muted_headsets);
                     break;
@@ -307,10 +307,10 @@ namespace BranoRo
                     PC_PATCH_CFM_T patchPack = (PC_PATCH_CFM_T)ArrayToStruct(typeof(PC_PATCH_CFM_T), data);
                     m_logger("Receive [PC_PATCH_CFM] Result=" + System.Enum.GetName(typeof(BOOL), patchPack.result));
                     break;
-                // Ids 64 and 65 are ignored on purpose. They are neither logged nor reported as
-                // unknown, though DataHandler still receives them.
-                case 64:
-                case 65:
+                // The patch response and finish messages are ignored on purpose. They are neither
+                // logged nor reported as unknown, though DataHandler still receives them.
+                case (UInt16)MESSAGE_ID.PC_PATCH_RES:
+                case (UInt16)MESSAGE_ID.PC_PATCH_FINISH_IND:
                     break;
                 case Keywords.PC_CALLER_ID_IND:
                     PC_CALLER_ID_IND_T callerPack = (PC_CALLER_ID_IND_T)ArrayToStruct(typeof(PC_CALLER_ID_IND_T), data);
@@ -658,7 +658,7 @@ namespace BranoRo
             pack.msg_id = Keywords.PC_MODE_REQ;
             pack.mode = mode;
             // Poll is false, so the request sets the mode.
-            pack.poll = BOOL.CMW_FALSE; ;
+            pack.poll = BOOL.CMW_FALSE;
             pack.len = (UInt16)dataLength;
             SendOutputData(pack.ToBytes);
         }
@@ -672,7 +672,7 @@ namespace BranoRo
             pack.msg_id = Keywords.PC_LIFTER_MODE_REQ;
             // The lifter mode is always requested as true, with poll false.
             pack.lifter  = BOOL.CMW_TRUE;
-            pack.poll  = BOOL.CMW_FALSE; ;
+            pack.poll  = BOOL.CMW_FALSE;
             pack.len = (UInt16)dataLength;
             SendOutputData(pack.ToBytes);
         }
@@ -685,7 +685,7 @@ namespace BranoRo
             pack.dest = (byte)COMM_MODULE.COMM_MODULE_BASE;
             pack.msg_id = Keywords.PC_BS_MIC_VOLUME_REQ;
             pack.volume = volume;
-            pack.poll = BOOL.CMW_FALSE; ;
+            pack.poll = BOOL.CMW_FALSE;
             pack.mode = mode;
             pack.len = (UInt16)dataLength;
             SendOutputData(pack.ToBytes);

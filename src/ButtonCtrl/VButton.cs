@@ -51,7 +51,7 @@ namespace VelvoNix.ButtonCtrl
                 // must be assigned before MouseHoverImage; a later change to BackgroundImage is
                 // overwritten on the next MouseLeave.
                 m_originalImage = BackgroundImage;
-                FlatAppearance.BorderColor = m_borderColor; ;
+                FlatAppearance.BorderColor = m_borderColor;
                 m_hoverImage = value;
             }
         }

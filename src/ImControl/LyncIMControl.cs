@@ -544,8 +544,7 @@ namespace VelvoNix.ImControl
                 {
                     continue;
                 }
-                ModalityState r = c.Modalities[ModalityTypes.AudioVideo].State;
-                switch (r)
+                switch (c.Modalities[ModalityTypes.AudioVideo].State)
                 {
                     case ModalityState.Connecting:
                     case ModalityState.Notified:
@@ -722,7 +721,7 @@ namespace VelvoNix.ImControl
                             }
                             break;
                         case ModalityState.OnHold:
-                            m_LyncStateLabel.Text = string.Format("{0}\n\n{1}", Properties.Resources.SoftPhoneOnHold, displayName); ;
+                            m_LyncStateLabel.Text = string.Format("{0}\n\n{1}", Properties.Resources.SoftPhoneOnHold, displayName);
                             m_LyncCallControl.Text = Properties.Resources.SoftPhoneButtonResume;
                             m_LyncCallControl.BackgroundImage = Properties.Resources.New_ControlBtnOff;
                             m_LyncCallControl.MouseHoverImage = Properties.Resources.New_ControlBtnOn;
@@ -742,7 +741,7 @@ namespace VelvoNix.ImControl
                     if (remoteHoldConversationList.Contains(m_CurrentConversation) && !isConference)
                     {
                         m_LyncCallControl.Visible = false;
-                        m_LyncStateLabel.Text = string.Format("{0}\n\n{1}", Properties.Resources.SoftPhoneOnHold, displayName); ;
+                        m_LyncStateLabel.Text = string.Format("{0}\n\n{1}", Properties.Resources.SoftPhoneOnHold, displayName);
                     }
                 }
 
@@ -773,15 +772,15 @@ namespace VelvoNix.ImControl
                 if (ar.IsCompleted)
                 {
                     if (data[1].ToString() == "RETRIEVE")
-                        ((Modality)(AVModality)data[0]).EndRetrieve(ar);
+                        ((AVModality)data[0]).EndRetrieve(ar);
                     if (data[1].ToString() == "HOLD")
-                        ((Modality)(AVModality)data[0]).EndHold(ar);
+                        ((AVModality)data[0]).EndHold(ar);
                     if (data[1].ToString() == "CONNECT")
-                        ((Modality)(AVModality)data[0]).EndConnect(ar);
+                        ((AVModality)data[0]).EndConnect(ar);
                     if (data[1].ToString() == "FORWARD")
-                        ((Modality)(AVModality)data[0]).EndForward(ar);
+                        ((AVModality)data[0]).EndForward(ar);
                     if (data[1].ToString() == "DISCONNECT")
-                        ((Modality)(AVModality)data[0]).EndDisconnect(ar);
+                        ((AVModality)data[0]).EndDisconnect(ar);
                 }
             }
             catch (Exception)
