@@ -23,10 +23,10 @@ namespace VelvoNix
             this.m_callerName.Text = callerName;
             this.m_callNumber.Text = callerNumber;
             this.m_callDatetime.Text = datetime;
-            this.m_origianl = originalObj;
+            this.m_original = originalObj;
         }
 
-        private object m_origianl;
+        private object m_original;
 
         private Control GetParent(Control control)
         {
@@ -149,7 +149,7 @@ namespace VelvoNix
         {
             if (this.RemoveLogEvent != null)
             {
-                RemoveLogEvent.Invoke(this.m_origianl);
+                RemoveLogEvent.Invoke(this.m_original);
             }
 
             this.Parent.Controls.Remove(this);

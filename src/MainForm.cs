@@ -256,7 +256,7 @@ namespace VelvoNix
 
             m_historyLogView.UpdateBadgeEvent += new PhoneLogView.UpdateBadge(UpdateBadge);
 
-            m_phoneBookTreeView.PanelHided += new PhoneBookTreeView.BookPanelHideEventHndler(m_phoneBookTreeView_PanelHided);
+            m_phoneBookTreeView.PanelHided += new PhoneBookTreeView.BookPanelHideEventHandler(m_phoneBookTreeView_PanelHided);
             m_phoneBookTreeView.PanelShowed += new PhoneBookTreeView.BookPanelShowEventHandler(m_phoneBookTreeView_PanelShowed);
 
             m_popupForm = new LandlinePopupForm();

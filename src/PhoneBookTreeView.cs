@@ -153,9 +153,9 @@ namespace VelvoNix
                 case PanelState.AskIfDeleteContact:
                     {
                         var node = this.treeView_PhoneBook.SelectedNode;
-                        var reslut = MDBController.DeleteBookData(node.Tag.ToString());
+                        var deleted = MDBController.DeleteBookData(node.Tag.ToString());
                         // Listeners hear of the removed numbers only once the contact is gone.
-                        if (reslut)
+                        if (deleted)
                         {
                             foreach (TreeNode item in node.Nodes)
                             {
@@ -329,27 +329,27 @@ namespace VelvoNix
             System.Windows.Forms.Application.DoEvents();
         }
 
-        private string GetLegalPhoneNumber(string outlookNomberString)
+        private string GetLegalPhoneNumber(string outlookNumberString)
         {
             string legalNumber = string.Empty;
-            if (!string.IsNullOrEmpty(outlookNomberString))
+            if (!string.IsNullOrEmpty(outlookNumberString))
             {
-                if (outlookNomberString.StartsWith("+"))
+                if (outlookNumberString.StartsWith("+"))
                 {
-                    if (outlookNomberString.StartsWith("+1"))
+                    if (outlookNumberString.StartsWith("+1"))
                     {
-                        outlookNomberString = outlookNomberString.Substring(1);
+                        outlookNumberString = outlookNumberString.Substring(1);
                     }
                     else
                     {
-                        outlookNomberString = "011" + outlookNomberString.Substring(1);
+                        outlookNumberString = "011" + outlookNumberString.Substring(1);
                     }
                 }
-                else if (outlookNomberString.StartsWith("0111"))
+                else if (outlookNumberString.StartsWith("0111"))
                 {
-                    outlookNomberString = outlookNomberString.Substring(3);
+                    outlookNumberString = outlookNumberString.Substring(3);
                 }
-                legalNumber = Regex.Replace(outlookNomberString, @"[^0123456789+*#Pp]", "");
+                legalNumber = Regex.Replace(outlookNumberString, @"[^0123456789+*#Pp]", "");
                 if (legalNumber.Length > 32)
                 {
                     legalNumber = legalNumber.Substring(0, 32);
@@ -370,8 +370,7 @@ namespace VelvoNix
             if (ContactNode != null)
             {
                 //show contact in index of zeor if phonebook is empty
-                int treeNodesCount = this.treeView_PhoneBook.Nodes.Count;
-                if (treeNodesCount > 0)
+                if (this.treeView_PhoneBook.Nodes.Count > 0)
                 {
                     ContactNode.Tag = MDBController.GetMaxContactId();//also tag is a sql data id
                     int insertPosition = GetInsertIndex(ContactNode);
@@ -515,25 +514,25 @@ namespace VelvoNix
 
             else
             {
-                List<TreeNode> totalLastNode = new List<TreeNode>();
+                List<TreeNode> matchedNodes = new List<TreeNode>();
                 foreach (var node in this.m_totalNodes)
                 {
                     if (this.isNodeContainKey(node, this.m_searchKeyWord))
                     {
-                        totalLastNode.Add(node);
+                        matchedNodes.Add(node);
                     }
                 }
                 this.treeView_PhoneBook.SuspendLayout();
                 this.treeView_PhoneBook.Visible = false;
                 this.treeView_PhoneBook.Nodes.Clear();
-                foreach (TreeNode node in totalLastNode)
+                foreach (TreeNode node in matchedNodes)
                 {
                     node.ExpandAll();
                     this.treeView_PhoneBook.Nodes.Add(node);
                 }
                 this.treeView_PhoneBook.ResumeLayout();
                 this.treeView_PhoneBook.Visible = true;
-                totalLastNode.Clear();
+                matchedNodes.Clear();
 
             }
             if (this.treeView_PhoneBook.Nodes.Count == 0)
@@ -790,17 +789,17 @@ namespace VelvoNix
                 this.m_OnGetPhoneNumber = (GetPhoneNumberEventHandler)Delegate.Remove(this.m_OnGetPhoneNumber, value);
             }
         }
-        public event BookPanelHideEventHndler PanelHided
+        public event BookPanelHideEventHandler PanelHided
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                this.m_OnPanelHided = (BookPanelHideEventHndler)Delegate.Combine(this.m_OnPanelHided, value);
+                this.m_OnPanelHided = (BookPanelHideEventHandler)Delegate.Combine(this.m_OnPanelHided, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                this.m_OnPanelHided = (BookPanelHideEventHndler)Delegate.Remove(this.m_OnPanelHided, value);
+                this.m_OnPanelHided = (BookPanelHideEventHandler)Delegate.Remove(this.m_OnPanelHided, value);
             }
         }
 
@@ -822,7 +821,7 @@ namespace VelvoNix
         /// <summary>
         /// 
         /// </summary>
-        public delegate void BookPanelHideEventHndler();
+        public delegate void BookPanelHideEventHandler();
 
         /// <summary>
         /// 
@@ -856,14 +855,14 @@ namespace VelvoNix
         #region my events
         private UpdatePhoneBookEntry m_OnUpdatePhoneBookEntry;
         private GetPhoneNumberEventHandler m_OnGetPhoneNumber;
-        private BookPanelHideEventHndler m_OnPanelHided;
+        private BookPanelHideEventHandler m_OnPanelHided;
         private BookPanelShowEventHandler m_OnPanelShowed;
 
         #endregion
 
         public TreeNode GetContactTreeNode(string userName, string phoneNumber)
         {
-            TreeNode until = null;
+            TreeNode bestMatch = null;
             TreeNode targetFullMatch = null;
             int currMatchMaxNumberLength = 9999;
             foreach (TreeNode userNode in m_totalNodes)
@@ -881,16 +880,16 @@ namespace VelvoNix
                             if (phoneNode.Text.Length < currMatchMaxNumberLength)
                             {
                                 currMatchMaxNumberLength = phoneNode.Text.Length;
-                                until = userNode;
+                                bestMatch = userNode;
                             }
 
                         }
                     }
                 }
             }
-            if (until == null)
-                until = targetFullMatch;
-            return until;
+            if (bestMatch == null)
+                bestMatch = targetFullMatch;
+            return bestMatch;
         }
 
         /// <summary>

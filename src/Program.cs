@@ -54,7 +54,7 @@ namespace VelvoNix
             #endregion
 
             string bookPath = BranoRo.ConstVariable.GetDatabasePath();
-            string foldPath = BranoRo.ConstVariable.GetSettingPath();
+            string settingPath = BranoRo.ConstVariable.GetSettingPath();
             string ringerFilePath = BranoRo.ConstVariable.GetRingerFilePath();
 
             #region 資源檔內容佈署
@@ -66,9 +66,9 @@ namespace VelvoNix
 
             // A minimal empty XML root is written so later readers of the settings file find a
             // well-formed document.
-            if (!File.Exists(foldPath))
+            if (!File.Exists(settingPath))
             {
-                StreamWriter vWriter = new StreamWriter(foldPath);
+                StreamWriter vWriter = new StreamWriter(settingPath);
                 try
                 {
                     vWriter.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?><Content></Content>");

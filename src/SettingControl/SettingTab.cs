@@ -448,9 +448,7 @@ namespace VelvoNix.SettingControl
         {
             XmlNode xn = doc.SelectSingleNode("Content/" + name);
 
-            String s = xn != null ? xn.InnerText : String.Empty;
-
-            return s;
+            return xn != null ? xn.InnerText : String.Empty;
         }
 
         private void GetValueFromXml(XmlDocument doc, Control control, params int[] defaultValue)
@@ -975,7 +973,7 @@ namespace VelvoNix.SettingControl
                 BranoRo.ConstVariable.UpdateFileCheckSum = string.Empty;
 
                 XmlNode xnode = xmlDoc.SelectSingleNode("Root");
-                m_resourcesVersion = "0.0.0.0"; ;
+                m_resourcesVersion = "0.0.0.0";
                 m_resourcesDescription = string.Empty;
                 foreach (XmlElement xe in xnode.ChildNodes)
                 {
@@ -1060,13 +1058,13 @@ namespace VelvoNix.SettingControl
             }
         }
  
-        private void DownloadFile(string m_downloadUrl, string newFilePath)
+        private void DownloadFile(string downloadUrl, string newFilePath)
         {
             try
             {
                 HttpWebRequest re =
                        (HttpWebRequest)WebRequest.Create(
-                       m_downloadUrl);
+                       downloadUrl);
                 
                 using (Stream myStream = re.GetResponse().
                                   GetResponseStream())
@@ -1112,7 +1110,7 @@ namespace VelvoNix.SettingControl
         private void m_UpdateBtn_Click(object sender, EventArgs e)
         {
             m_CheckNowBtn.Enabled = false;
-            m_UpdateBtn.Enabled = false; ;
+            m_UpdateBtn.Enabled = false;
             ThreadStart newThread = new ThreadStart(DownloadFile);
             Thread downloadThread = new Thread(newThread);
             downloadThread.Start();
@@ -1120,11 +1118,11 @@ namespace VelvoNix.SettingControl
 
         public void DownloadFile()
         {
-            string oldReourcesVersion = m_resourcesVersion;
+            string oldResourcesVersion = m_resourcesVersion;
 
             UpdateProgram();
 
-            if (!oldReourcesVersion.Equals(m_resourcesVersion) &&
+            if (!oldResourcesVersion.Equals(m_resourcesVersion) &&
                 !string.IsNullOrEmpty(m_resourcesVersion))
             {
                 if (this.Parent != null)
@@ -1211,7 +1209,7 @@ namespace VelvoNix.SettingControl
                 using (Stream ns = request.GetResponse().GetResponseStream())
                 {
                    
-                    long ConLength = 0x1E04650; ;
+                    long ConLength = 0x1E04650;
                     try
                     {
                         // Without a length header it is -1, and the default above stands.
@@ -1354,7 +1352,6 @@ namespace VelvoNix.SettingControl
         private void m_OkBtn_Click(object sender, EventArgs e)
         {
             m_UpdateBtn.Enabled = true;
-            m_UpdateBtn.Enabled = true;
             m_progressBar.Visible = false;
         }
 
@@ -1424,15 +1421,15 @@ namespace VelvoNix.SettingControl
         {
             if (ConstVariable.IsOfficial)
             {
-                string formatedNumber = number;
+                string formattedNumber = number;
                 int index = number.LastIndexOf(".");
 
                 if (index > 0)
                 {
-                    formatedNumber = number.Substring(0, index);
+                    formattedNumber = number.Substring(0, index);
                 }
 
-                return formatedNumber;
+                return formattedNumber;
             }
             else
             {
