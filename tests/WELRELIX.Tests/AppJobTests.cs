@@ -21,7 +21,7 @@ public class AppJobTests
 {
     private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-    // Job 1: a work folder of an earlier version is moved in; its phone book and recent numbers are
+    // A work folder of an earlier version is moved in; its phone book and recent numbers are
     // loaded; a second start keeps every file it finds.
     [Fact]
     public void StartMovesTheOldFolderLoadsItsDataAndASecondStartKeepsTheFiles()
@@ -48,7 +48,7 @@ public class AppJobTests
         }
     }
 
-    // Job 2: -version shows the version in a message box and starts nothing else.
+    // -version shows the version in a message box and starts nothing else.
     [Fact]
     public void VersionArgumentShowsTheVersionInABox()
     {
@@ -73,7 +73,7 @@ public class AppJobTests
         }
     }
 
-    // Job 3: LEFT TOP places the window; when the voice device fails after an unplug, the program
+    // LEFT TOP places the window; when the voice device fails after an unplug, the program
     // starts itself again at its position (the test host's exe here, which the test ends) and quits.
     [Fact]
     public void PositionArgumentsPlaceTheWindowWhereAFailedVoiceDeviceRestartsIt()
@@ -94,7 +94,7 @@ public class AppJobTests
         }
     }
 
-    // Jobs 5 and 22: closing hides the window to the tray; the tray's Show and a click, or the
+    // Closing hides the window to the tray; the tray's Show and a click, or the
     // message a second start sends, bring it back; Quit ends the program and takes the tray icon down.
     [Fact]
     public void CloseHidesToTheTrayFromWhereItIsShownAndQuitEnds()
@@ -123,7 +123,7 @@ public class AppJobTests
         }
     }
 
-    // Job 19: a page is shown; Apply saves the settings and sends them to the base, as the next
+    // A page is shown; Apply saves the settings and sends them to the base, as the next
     // connection does, and the next ring plays on the chosen PC speaker; leaving the tab undoes what
     // was not applied, the chosen PC speaker too.
     [Fact]
@@ -160,7 +160,7 @@ public class AppJobTests
         }
     }
 
-    // Job 20: a check that cannot reach the server says so; a newer version.xml offers the update,
+    // A check that cannot reach the server says so; a newer version.xml offers the update,
     // whose installer is downloaded, MD5-checked and run once the program has closed.
     [Fact]
     public void UpdateIsCheckedDownloadedAndItsInstallerRunAfterClosing()
@@ -209,7 +209,7 @@ public class AppJobTests
         }
     }
 
-    // Job 21: any other argument opens test mode: the decoded messages are listed and saved, and a
+    // Any other argument opens test mode: the decoded messages are listed and saved, and a
     // firmware file goes to the base block by block as the base replies.
     [Fact]
     public void TestModeSendsFirmwareBlockByBlockAndSavesTheLog()

@@ -10,7 +10,7 @@ using VelvoNix;
 using Xunit;
 using Res = VelvoNix.Properties.Resources;
 
-// Jobs 6-10, the base and the landline, run from the program's start with the base's messages.
+// The base and the landline, run from the program's start with the base's messages.
 public class LandlineJobTests
 {
     private int m_seen;
@@ -78,7 +78,7 @@ public class LandlineJobTests
         return view.Items.Cast<PhoneLogData>().ToArray();
     }
 
-    // Job 6, and a missing landline reported at connection is cleared when the line is plugged in.
+    // The base's status; a missing landline reported at connection is cleared when the line is plugged in.
     [Fact]
     public void BaseShowsItsStatusVersionAndHeadsetAndGetsTheHeadsetSettings()
     {
@@ -109,7 +109,7 @@ public class LandlineJobTests
         }
     }
 
-    // Job 7: the popup shows the phone book's name; an unanswered call is logged as missed with the badge.
+    // The popup shows the phone book's name; an unanswered call is logged as missed with the badge.
     [Fact]
     public void RingShowsThePopupWithThePhoneBookNameAndAnUnansweredCallIsMissed()
     {
@@ -151,7 +151,7 @@ public class LandlineJobTests
         }
     }
 
-    // Job 8, answered from the popup, which brings the window forward where the system can.
+    // A landline call answered from the popup, which brings the window forward where the system can.
     [Fact]
     public void CallIsAnsweredHeldResumedFlashedMutedAndHungUp()
     {
@@ -203,7 +203,7 @@ public class LandlineJobTests
         }
     }
 
-    // Job 9: a typed number with a pause, then digits typed during the call go out as they are.
+    // A typed number with a pause, then digits typed during the call go out as they are.
     [Fact]
     public void TypedNumberWithPauseIsDialledLoggedAndDigitsTypedInTheCallFollow()
     {
@@ -240,7 +240,7 @@ public class LandlineJobTests
         }
     }
 
-    // Job 9: a call dialled with the number box empty is logged once, at hang-up, with the digits keyed in it.
+    // A call dialled with the number box empty is logged once, at hang-up, with the digits keyed in it.
     [Fact]
     public void DigitsKeyedAfterDiallingWithAnEmptyBoxAreLoggedOnceAtHangUp()
     {
@@ -262,7 +262,7 @@ public class LandlineJobTests
         }
     }
 
-    // Job 9: a number picked from the phone book keeps its contact's name, however it is written there.
+    // A number picked from the phone book keeps its contact's name, however it is written there.
     [Fact]
     public void NumberPickedFromThePhoneBookIsDialledWithItsName()
     {
@@ -283,7 +283,7 @@ public class LandlineJobTests
         }
     }
 
-    // Job 10: the landline is answered over a Skype call, the base toggles back and the Skype call
+    // The landline is answered over a Skype call, the base toggles back and the Skype call
     // resumes, the hold button toggles to the landline again.
     [Fact]
     public void LinesToggleBetweenTheLandlineAndASkypeCall()

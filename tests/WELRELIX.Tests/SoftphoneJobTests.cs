@@ -9,7 +9,7 @@ using Microsoft.Win32;
 using VelvoNix;
 using Xunit;
 
-// Jobs 11 and 12: Skype and Lync calls on the headset, from the program's start, driven through the
+// Skype and Lync calls on the headset, from the program's start, driven through the
 // stand-ins' files, the base's messages and the softphone controls' own buttons.
 public class SoftphoneJobTests
 {
@@ -52,7 +52,7 @@ public class SoftphoneJobTests
         r.Base(MESSAGE_ID.PC_CALL_STATUS_IND, 0, 1, 0, 1, (byte)pcLine, 1, 2, 1, 0, 3, 1, 0);
     }
 
-    // Job 11: a Skype call rings the headset, is answered from the base, held and resumed from the
+    // A Skype call rings the headset, is answered from the base, held and resumed from the
     // Skype control; a second call is browsed with the arrows; the base ends the first, the
     // Skype control refuses the second.
     [Fact]
@@ -113,7 +113,7 @@ public class SoftphoneJobTests
         }
     }
 
-    // Job 12: a Lync call rings the headset, is answered from the base, held and resumed from the
+    // A Lync call rings the headset, is answered from the base, held and resumed from the
     // Lync control, and ended there, which puts the headset on hook.
     [Fact]
     public void LyncCallRingsTheHeadsetIsAnsweredFromTheBaseHeldAndEndedFromTheControl()

@@ -6,7 +6,7 @@ using Xunit;
 // Jobs that start with the program itself, run as its users start it.
 public class StartJobTests
 {
-    // Job 1 and 6: the first start deploys its files and opens on the softphone tab; the plugged-in
+    // The first start deploys its files and opens on the softphone tab; the plugged-in
     // base is asked for its status and version, and its mode is shown.
     [Fact]
     public void FirstStartDeploysAndOpensOnTheSoftphoneTabAndAsksTheBase()

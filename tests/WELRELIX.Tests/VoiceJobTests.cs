@@ -8,8 +8,9 @@ using BranoRo;
 using VelvoNix;
 using Xunit;
 
-// Jobs 13, 14, 15 and 18 from the program's start: the base's messages in usb.in, what the user says
-// in speech.in (heard once the recogniser has written "listen" to speech.out), the softphone in skype.in.
+// Caller announcement, voice dialling and the call log from the program's start: the base's messages
+// in usb.in, what the user says in speech.in (heard once the recogniser has written "listen" to
+// speech.out), the softphone in skype.in.
 public class VoiceJobTests
 {
     private static string[] Lines(ProgramRun r, string file)
@@ -66,7 +67,7 @@ public class VoiceJobTests
         r.Base(MESSAGE_ID.PC_CALLER_ID_IND, fields);
     }
 
-    // Jobs 13 and 14: in the ring gaps the landline caller's phone-book name and number type are
+    // In the ring gaps the landline caller's phone-book name and number type are
     // spoken on the headset's sound device; "answer" takes the call once the base ends the session.
     [Fact]
     public void LandlineCallerIsAnnouncedAndAnsweredByVoice()
@@ -95,7 +96,7 @@ public class VoiceJobTests
         }
     }
 
-    // Jobs 13 and 14 for a softphone: the ringing Skype caller is announced in the gaps of the
+    // For a softphone, the ringing Skype caller is announced in the gaps of the
     // program's own ring cadence, and "reject" declines the call in the client.
     [Fact]
     public void SkypeCallerIsAnnouncedAndRejectedByVoice()
@@ -120,7 +121,7 @@ public class VoiceJobTests
         }
     }
 
-    // Job 15: the voice button opens a session with the popup's instruction; a contact's name and
+    // The voice button opens a session with the popup's instruction; a contact's name and
     // then the number's type are said; once the base ends the session that number is dialled.
     [Fact]
     public void VoiceDiallingCallsTheContactsNumberOfTheTypeSaid()
@@ -147,7 +148,7 @@ public class VoiceJobTests
         }
     }
 
-    // Job 15: names said alike are listed in the popup; a double-click on one's office number
+    // Names said alike are listed in the popup; a double-click on one's office number
     // dials the phone book's work number.
     [Fact]
     public void PopupListsNamesSaidAlikeAndDialsThePickedNumber()
@@ -178,7 +179,7 @@ public class VoiceJobTests
         }
     }
 
-    // Job 15: a phrase not understood gets one of three prompts, each as often (three values, not four,
+    // A phrase not understood gets one of three prompts, each as often (three values, not four,
     // are drawn among them).
     [Fact]
     public void NotUnderstoodPromptIsPickedEvenlyAmongThree()
@@ -201,7 +202,7 @@ public class VoiceJobTests
         }
     }
 
-    // Job 18: a missed call raises the badge and is listed under MISSED; the log is searched, an
+    // A missed call raises the badge and is listed under MISSED; the log is searched, an
     // entry's double-click puts its number in the dial box, and CLEAR HISTORY empties the log.
     [Fact]
     public void CallLogListsFiltersSearchesRedialsAndClears()
