@@ -26,7 +26,6 @@ namespace VelvoNix
         public const int WM_LBUTTONDOWN = 0x0201;
         public int DefinedLeft;
         public int DefinedTop;
-        private const int VOLUMESTEP = 12;
         
 
         private QuadarixController m_controller;
